@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.NetworkInformation;
+using System.Windows.Forms;
+
+namespace Jaltelio.Common.Ui.GenesisToolBox
+{
+    public partial class FrmRawDataArchive : Form
+    {
+        public FrmRawDataArchive()
+        {
+            InitializeComponent();
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            FolderBrowserDialog folderDlg = new FolderBrowserDialog();
+            if (folderDlg.ShowDialog() == DialogResult.OK)
+            {
+                DirectoryInfo directoryInfo = new DirectoryInfo(folderDlg.SelectedPath);
+                CheckDir(directoryInfo);
+
+                // CheckDir already recurses into every subdirectory, so this loop scans each
+                // first-level subdirectory and everything under it a second time.
+                foreach (var subDir in directoryInfo.GetDirectories())
+                {
+                    CheckDir(subDir);
+                }
+            }
+        }
+
+        private void CheckDir(DirectoryInfo directoryInfo)
+        {
+            // Depth-first: subdirectories are handled before the files of this directory.
+            foreach (var subDir in directoryInfo.GetDirectories())
+            {
+                CheckDir(subDir);
+            }
+
+            CheckFiles(directoryInfo);
+
+        }
+
+        private void DecodeFile(string Slot, string SerialNumber, string PGNr, string[] Raw, List<BaseLine> Measuremnt)
+        {
+            // Raw.First and Raw.Last throw on an empty file.
+            var test = decodeBaseLine(Raw.First());
+
+            var lastTest = decodeBaseLine(Raw.Last());
+
+            foreach (var line in Raw)
+            {
+                var rawLine = decodeRawLine(line);
+            }
+        }
+
+        private RawLine decodeRawLine(string line)
+        {
+            RawLine decodeLine = new RawLine();
+
+            return decodeLine;
+        }
+
+        private BaseLine decodeBaseLine(string line)
+        {
+            DateTime lineTime = new DateTime();
+            // The first 24 characters are taken as the timestamp; if they don't parse, LineDate
+            // stays at DateTime.MinValue. A line shorter than 25 characters makes Substring throw.
+            DateTime.TryParse(line.Substring(0, 24), out lineTime);
+
+            BaseLine decodeLine = new BaseLine()
+            {
+                LineDate = lineTime,
+                RawText = line.Substring(25)
+            };
+
+            return decodeLine;
+        }
+
+        private List<BaseLine> decodeBaseLines(string[] line)
+        {
+            List<BaseLine> baseLine = new List<BaseLine>();
+
+            foreach (var item in line)
+            {
+                try
+                {
+                    baseLine.Add(decodeBaseLine(item));
+                }
+                catch (Exception)
+                {
+                    throw;
+                }
+            }
+            return baseLine;
+        }
+
+        private class RawLine : BaseLine
+        {
+
+        }
+
+        private class BaseLine
+        {
+            public DateTime LineDate { get; set; }
+
+            public string RawText { get; set; }
+
+            public int LineNr { get; set; }
+        }
+
+        private void CheckFiles(DirectoryInfo directoryInfo)
+        {
+            var measureFilesInfo = directoryInfo.GetFiles("Meter_SlotSlot_*_FlowTest.log", SearchOption.TopDirectoryOnly);
+
+            Dictionary<string, List<BaseLine>> measureFiles = new Dictionary<string, List<BaseLine>>();
+
+            foreach (var file in measureFilesInfo)
+            {
+                // Dictionary.Add throws if two files share a name, but names within one directory
+                // are unique.
+                measureFiles.Add(file.Name, decodeBaseLines(File.ReadAllLines(file.FullName)));
+            }
+
+            var fileList = directoryInfo.GetFiles("LedRawData_Slot_*", SearchOption.TopDirectoryOnly);
+            foreach (var file in fileList)
+            {
+                if (file.Name.Contains("_PG"))
+                {
+                    // Expected name shape, split on '_': "LedRawData", "Slot", slot, "SN"+serial,
+                    // "PG"+number, ... For "LedRawData_Slot_3_SN123_PG7" this gives slot "3",
+                    // serial "123" and PG "7".
+                    var tempPart = file.Name.Split('_');
+                    string Slot = tempPart[2];
+                    string SerialNumber = tempPart[3].Replace("SN", "");
+                    string PGNr = tempPart[4].Replace(", Port", "").Replace("PG", "");
+                    var data = File.ReadAllLines(file.FullName);
+
+                    List<BaseLine> measurement = new List<BaseLine>();
+                    // When no matching flow-test log exists, measurement is set to null and not
+                    // left as the empty list.
+                    measureFiles.TryGetValue("Meter_SlotSlot_" + Slot + "_SN" + SerialNumber + "_FlowTest.log", out measurement);
+
+                    DecodeFile(Slot, SerialNumber, PGNr, data, measurement);
+                }
+            }
+        }
+    }
+}
