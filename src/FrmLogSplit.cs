@@ -94,7 +94,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 					if (shouldRemoveLastTab)
 						PreLine = line.Substring(0, line.Trim().LastIndexOf(' '));
 					else
-						PreLine = "";
+						PreLine = line;
 					// The line is normalised before the hex check: spaces removed, the last 15
 					// characters dropped, "@h", "@f", "-" and ":" removed, then the first 26
 					// characters skipped. Only an all-uppercase-hex remainder counts as intact;
