@@ -1,0 +1,23 @@
+using System;
+using System.IO;
+using StandInServer;
+
+namespace GenesisToolBox.Tests
+{
+    /// <summary>
+    /// The stand-in server on the toolbox's port, with fresh data from the seed files.
+    /// </summary>
+    public abstract class StandIn : IDisposable
+    {
+        protected readonly string DataDirectory = Path.Combine(Path.GetTempPath(), "standin" + Guid.NewGuid().ToString("N"));
+        private readonly Server server;
+
+        protected StandIn()
+        {
+            server = new Server(52822, DataDirectory);
+            server.Start();
+        }
+
+        public virtual void Dispose() => server.Dispose();
+    }
+}
