@@ -147,7 +147,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 // getText returns "ohne" for any weight not in its table, so a weight of 0 and an
                 // unlisted weight look the same here. The two labels above still show the raw
                 // value.
-                cbPulseWiegth.SelectedText = getText(PulseWeight);
+                cbPulseWiegth.Text = getText(PulseWeight);
             }
         }
 
@@ -168,7 +168,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 int PulseLength = ((METROLOGYASST_PulseLength)cbxPulseLength.SelectedItem).GetHashCode();
                 int PulseMode = ((METROLOGYASST_PulseMode)cbxPulseMode.SelectedItem).GetHashCode();
                 byte PulsResolution = (byte)nudPulseResolution.Value;
-                uint Pulse = getValue(cbPulseWiegth.SelectedText);
+                uint Pulse = getValue(cbPulseWiegth.Text);
 
                 actionResult = null;
 
@@ -194,6 +194,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 setActionResult(_currentGenesis.WriteRegister("IRDA_AdapterPresenceLimit", AdapterPresence, true, false, 4));
                 setActionResult(_currentGenesis.WriteRegister("METROLOGYASST_PulseLength", PulseLength, true, false, 4));
                 setActionResult(_currentGenesis.WriteRegister("METROLOGYASST_PulseMode", PulseMode, true, false, 4));
+                setActionResult(_currentGenesis.WriteRegister("METROLOGYASST_PulseResolution", PulsResolution, true, false, 4));
 
                 setActionResult(_currentGenesis.WriteRegister("METROLOGYASST_PulseWeight", Pulse, true, false, 4));
 

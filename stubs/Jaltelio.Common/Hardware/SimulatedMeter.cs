@@ -1,0 +1,94 @@
+// Stand-in for the device: a simulated Genesis meter per slot, its registers held in memory and
+// starting from the defaults of configuration.json. No serial protocol is spoken.
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using Jaltelio.Common.Hardware.WaterMeter.Genesis.Applications;
+using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
+using static Jaltelio.Common.CommonCore.Consts;
+
+namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
+{
+    internal class SimulatedMeter
+    {
+        private static readonly ConcurrentDictionary<int, SimulatedMeter> Slots = new ConcurrentDictionary<int, SimulatedMeter>();
+
+        /// <summary>Writing one of these sets the meter's mode: the one written reads 1, the others 0.</summary>
+        private static readonly string[] ModeTriggers = { "GENESISFLOW_TriggerActive", "GENESISFLOW_TriggerIdle", "GENESISFLOW_TriggerTest" };
+
+        private readonly object sync = new object();
+        private readonly Dictionary<string, byte[]> registers;
+        private readonly HashSet<Consts.Alarm> alarms = new HashSet<Consts.Alarm> { Consts.Alarm.NOT_LOGGED_IN };
+
+        private SimulatedMeter(int slot)
+        {
+            PcbId = (100000 + slot).ToString();
+            var definitions = new GenesisConfigurationReader(GenesisConfigurationReader.FindConfigurationFile()).Registers;
+            registers = definitions.ToDictionary(d => d.RegisterName, d => RegisterConverter.ValueToByteArray(d, d.Default ?? ""), System.StringComparer.OrdinalIgnoreCase);
+        }
+
+        public static SimulatedMeter OnSlot(int slot) => Slots.GetOrAdd(slot, s => new SimulatedMeter(s));
+
+        public string PcbId { get; }
+
+        public string FwVersion { get; set; } = "3.2.17";
+
+        public string CoreRevision { get; } = "r4711";
+
+        public bool Streaming { get; set; }
+
+        public string LcdText { get; private set; } = "";
+
+        public List<MeterApplications> Applications { get; } = new List<MeterApplications>
+        {
+            new MeterApplications { AppId = 0x01, AppName = "CORDONEL", StrVersion = "3.2.17", Crc = 0x1A2B, Status = Const.MeterAppState.INSTALLED },
+            new MeterApplications { AppId = 0x02, AppName = "GENESISFLOW", StrVersion = "3.2.17", Crc = 0x3C4D, Status = Const.MeterAppState.INSTALLED },
+            new MeterApplications { AppId = 0x03, AppName = "SENSUSRADIO", StrVersion = "2.0.5", Crc = 0x5E6F, Status = Const.MeterAppState.INSTALLED },
+            new MeterApplications { AppId = 0x04, AppName = "IRDA", Status = Const.MeterAppState.NOT_INSTALLED },
+        };
+
+        public bool Login()
+        {
+            lock (sync) alarms.Remove(Consts.Alarm.NOT_LOGGED_IN);
+            return true;
+        }
+
+        public byte[] Read(RegisterDefinition definition)
+        {
+            lock (sync) return (byte[])registers[definition.RegisterName].Clone();
+        }
+
+        /// <summary>Refuses registers that can't be written and values outside their range.</summary>
+        public StatusReturn Write(RegisterDefinition definition, byte[] value)
+        {
+            var privilege = definition.RegisterDetail.Privilege.Lvl8;
+            if (privilege != Access.Write && privilege != Access.ReadWrite)
+                return StatusReturn.STATUS_ACCESS_DENIED;
+            if (RegisterCheck.CheckRange(definition, value, out _) != StatusReturn.STATUS_OK)
+                return StatusReturn.STATUS_RANGE_ERROR;
+            lock (sync)
+            {
+                if (ModeTriggers.Contains(definition.RegisterName, System.StringComparer.OrdinalIgnoreCase) && value[0] != 0)
+                    foreach (var trigger in ModeTriggers)
+                        registers[trigger] = new byte[] { 0 };
+                registers[definition.RegisterName] = (byte[])value.Clone();
+            }
+            return StatusReturn.STATUS_OK;
+        }
+
+        public bool Store() => true;
+
+        /// <summary>Shows two display bytes as hex, or restores the normal display.</summary>
+        public bool SetLcdText(bool restore, byte[] text)
+        {
+            LcdText = restore ? "" : string.Concat(text.Select(b => b.ToString("X2")));
+            return true;
+        }
+
+        public bool ResetAlarm(Consts.Alarm alarm)
+        {
+            lock (sync) alarms.Remove(alarm);
+            return true;
+        }
+    }
+}
