@@ -73,6 +73,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             this.lblReg.TabIndex = 5;
             this.lblReg.Text = "Register";
             this.lblReg.Click += new global::System.EventHandler(this.lblReg_Click);
+            this.dgvHist.AllowUserToAddRows = false;
             this.dgvHist.AutoGenerateColumns = false;
             this.dgvHist.AutoSizeColumnsMode = global::System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvHist.ColumnHeadersHeightSizeMode = global::System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;

@@ -62,8 +62,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             
 
             this.cbxRegister.DataSource = new BindingSource(registerSelection, null);
-            this.cbxRegister.DisplayMember = "Value";
-            this.cbxRegister.ValueMember = "Key";
+            this.cbxRegister.DisplayMember = "Key";
+            this.cbxRegister.ValueMember = "Value";
         }
 
         public FrmRegisterHistory(string _pcbID, RegisterDefinition _registerDefinition)
@@ -76,8 +76,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             // address column shows that bare ident.
             this.registerSelection.Add(_registerDefinition.GetIdent(), _registerDefinition.RegisterAddress);
             this.cbxRegister.DataSource = new BindingSource(registerSelection, null);
-            this.cbxRegister.DisplayMember = "Value";
-            this.cbxRegister.ValueMember = "Key";
+            this.cbxRegister.DisplayMember = "Key";
+            this.cbxRegister.ValueMember = "Value";
             this.cbxRegister.SelectedIndex = 0;
             this.txtPcbId.Text = _pcbID;
             // A disabled PcbID box tells FrmRegisterHistory_Load to fetch the history at once.

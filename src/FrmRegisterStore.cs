@@ -7,15 +7,12 @@ using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisPwd;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Protocols.RequestProtocol;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
 using Jaltelio.Common.Hardware.Interfaces.Ports.PortCore;
-using Jaltelio.Common.Hardware.Interfaces.Ports.SerialPorts;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers.DataTypes;
 using Jaltelio.Common.Hardware.WaterMeter.WaterMeterCore;
 using Jaltelio.Common.Logic.ProductionOrderCore.TestResults;
 using Jaltelio.Common.Logic.SoftwareAccessHelper;
-using Jaltelio.Common.Metrology.Measurements.GenesisConverter;
 using Jaltelio.Common.Ui.CordonelPreadjustmentUi;
 using Jaltelio.Common.Utils.Logging;
-using Jaltelio.Common.Hardware.WaterMeter.Genesis.Protocols.StreamingProtocol;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -407,8 +404,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                                 dataRow["Value"] = "";
                                 // RawValue and RawValueFile both start from the same snapshot, so
                                 // before any file is compared the two columns agree.
-                                dataRow["RawValue"] = entry.Value;
-                                dataRow["RawValueFile"] = entry.Value;
+                                dataRow["RawValue"] = RegisterConverter.GetRegisterRawText(entry.Key, entry.Value);
+                                dataRow["RawValueFile"] = RegisterConverter.GetRegisterRawText(entry.Key, entry.Value);
                                 dataRow["Min"] = entry.Key.Minimum;
                                 dataRow["Max"] = entry.Key.Maximum;
                                 dataRow["Description"] = entry.Key.RegisterDetail.Description;
@@ -1288,7 +1285,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                         };
                         // The post is started and its result discarded, so upload failures never
                         // reach the user.
-                        var setCalUrl = $"http://203.0.113.25/MeterProcessState/api/TestBench/SetCalibrationValues";
+                        var setCalUrl = $"{Infrastructure.Appsettings.ProcessStateServer}/MeterProcessState/api/TestBench/SetCalibrationValues";
 
                         try
                         {
@@ -1381,7 +1378,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             {
                 HttpStatusCode code;
                 // The RunId argument is not part of the request URL.
-                string json = LocalWebRequest.GetRequest($"http://processstate.example/MeterProcessState/api/FinalCheck/CalibrationResults/", 30000, out code);
+                string json = LocalWebRequest.GetRequest($"{Infrastructure.Appsettings.ProcessStateServer}/MeterProcessState/api/FinalCheck/CalibrationResults/", 30000, out code);
 
                 if (code == HttpStatusCode.OK && !string.IsNullOrEmpty(json))
                 {
@@ -1516,6 +1513,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     {
                         RegisterDefinition regDef = _currentGenesis.GetConfigRegistersDefinitions().GetRegisterDefinitionByName(reg.Key);
                         byte[] val = reg.Value;
+                        _ = _currentGenesis.WriteRegister<byte[]>(reg.Key, val, true, true);
                     } 
                 }
                 _currentGenesis.Logout();

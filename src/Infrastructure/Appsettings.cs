@@ -58,6 +58,15 @@ namespace Jaltelio.Common.Ui.GenesisToolBox.Infrastructure
         }
 
         /// <summary>
+        /// Base address of the process-state services, e.g. "http://localhost:52822".
+        /// </summary>
+        public static string ProcessStateServer
+        {
+            get => GetValue();
+            set => SetValue(value);
+        }
+
+        /// <summary>
         /// Matches the key ignoring case and adds it with an empty value when absent, so the
         /// indexer below never returns null.
         /// </summary>

@@ -40,6 +40,7 @@ namespace StandInServer
         {
             listener.Prefixes.Add($"http://localhost:{port}/");
             new SignInService(dataDirectory).Register(this);
+            new ProcessStateService(dataDirectory).Register(this);
         }
 
         public void Route(string method, string path, Func<Request, Reply> handler) => routes[method + " " + path.TrimEnd('/')] = handler;

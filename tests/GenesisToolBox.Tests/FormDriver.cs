@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,7 +9,8 @@ namespace GenesisToolBox.Tests
 {
     /// <summary>
     /// Drives a form as a user would: sets its controls and calls its own event handlers.
-    /// Message boxes shown meanwhile are closed and their texts collected.
+    /// Message boxes shown meanwhile are closed and their texts collected; a file dialog gets the
+    /// given file name and is confirmed.
     /// </summary>
     internal static class FormDriver
     {
@@ -18,22 +20,46 @@ namespace GenesisToolBox.Tests
             (T)owner.GetType().GetField(field, Any).GetValue(owner);
 
         /// <summary>Calls a handler and returns the texts of the message boxes it showed.</summary>
-        public static List<string> Click(object owner, string handler)
+        public static List<string> Click(object owner, string handler, string file = null, object args = null) =>
+            Run(() => owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { owner, args ?? EventArgs.Empty }), file);
+
+        /// <summary>Keeps the form's messages flowing until the condition holds (30 s at most).</summary>
+        public static List<string> WaitFor(Func<bool> condition) => Run(() =>
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.Elapsed > TimeSpan.FromSeconds(30))
+                    throw new TimeoutException("The form did not finish.");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        });
+
+        private static List<string> Run(Action action, string file = null)
         {
             var messages = new List<string>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                foreach (var dialog in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    messages.Add(Get<string>(box, "msgbox_text"));
-                    box.Close();
+                    if (dialog.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add(Get<string>(dialog, "msgbox_text"));
+                        dialog.Close();
+                    }
+                    else if (dialog.GetType().Name == "DialogForm" && Get<CommonDialog>(dialog, "owner") is FileDialog fileDialog)
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(fileDialog)).Text = file;
+                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(fileDialog, new object[] { null, EventArgs.Empty });
+                    }
                 }
             };
             timer.Start();
             try
             {
-                owner.GetType().GetMethod(handler, Any).Invoke(owner, new object[] { owner, EventArgs.Empty });
+                action();
             }
             catch (TargetInvocationException ex)
             {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Jaltelio.Common.Ui.GenesisToolBox.Infrastructure;
 using StandInServer;
 
 namespace GenesisToolBox.Tests
@@ -14,6 +15,8 @@ namespace GenesisToolBox.Tests
 
         protected StandIn()
         {
+            _ = AppData.Genesis;
+            Appsettings.ProcessStateServer = "http://localhost:52822";
             server = new Server(52822, DataDirectory);
             server.Start();
         }

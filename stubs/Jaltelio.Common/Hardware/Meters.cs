@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using Jaltelio.Common.Hardware.Interfaces.Ports.PortCore;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Applications;
+using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisPwd;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Protocols.RequestProtocol;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
 using Jaltelio.Common.Hardware.WaterMeter.WaterMeterCore;
@@ -157,9 +158,10 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
 
         public void EnableAutoLogon() => autoLogon = true;
 
+        /// <summary>With offline passwords the board's saved password is needed.</summary>
         public override bool Login()
         {
-            loggedOn = Device.Login();
+            loggedOn = (!UseOfflinePasswords || OfflinePasswords.Find(Device.PcbId) != null) && Device.Login();
             return loggedOn;
         }
 

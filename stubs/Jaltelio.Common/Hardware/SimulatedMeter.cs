@@ -47,9 +47,15 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
             new MeterApplications { AppId = 0x04, AppName = "IRDA", Status = Const.MeterAppState.NOT_INSTALLED },
         };
 
+        /// <summary>A radio set to be activated (system state 0xFF) is active (2) from the next session on.</summary>
         public bool Login()
         {
-            lock (sync) alarms.Remove(Consts.Alarm.NOT_LOGGED_IN);
+            lock (sync)
+            {
+                alarms.Remove(Consts.Alarm.NOT_LOGGED_IN);
+                if (registers["SENSUSRADIO_SystemState"][0] == 0xFF)
+                    registers["SENSUSRADIO_SystemState"] = new byte[] { 2 };
+            }
             return true;
         }
 
@@ -68,9 +74,9 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
                 return StatusReturn.STATUS_RANGE_ERROR;
             lock (sync)
             {
-                if (ModeTriggers.Contains(definition.RegisterName, System.StringComparer.OrdinalIgnoreCase) && value[0] != 0)
+                if (ModeTriggers.Contains(definition.RegisterName, System.StringComparer.OrdinalIgnoreCase) && value.Any(b => b != 0))
                     foreach (var trigger in ModeTriggers)
-                        registers[trigger] = new byte[] { 0 };
+                        registers[trigger] = new byte[registers[trigger].Length];
                 registers[definition.RegisterName] = (byte[])value.Clone();
             }
             return StatusReturn.STATUS_OK;

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
 
 namespace Jaltelio.Common.Logic.SoftwareAccessHelper
@@ -82,46 +83,103 @@ namespace Jaltelio.Common.Logic.SoftwareAccessHelper
             return Send<T>("GET", requestUri, null, headers);
         }
 
+        /// <summary>The body of a GET; a failed request throws, or gives null without throwOnError.</summary>
+        public static string GetRequest(string requestUri, int? timeoutMs = null, Action<RequestHeaders> headers = null, bool throwOnError = true)
+        {
+            var text = GetRequest(requestUri, timeoutMs ?? 100000, out var code, headers);
+            if ((int)code >= 200 && (int)code < 300)
+                return text;
+            if (throwOnError)
+                throw new WebException($"GET {requestUri} answered {(int)code}: {text}");
+            return null;
+        }
+
+        public static string GetRequest(string requestUri, int timeoutMs, out HttpStatusCode code, Action<RequestHeaders> headers = null)
+        {
+            var (status, text) = Exchange("GET", requestUri, null, timeoutMs, headers);
+            code = status;
+            return text;
+        }
+
+        public static Task<string> PostRequestAsync(string requestUri, object body, Action<RequestHeaders> headers = null) =>
+            PostRequestAsync(requestUri, 100000, body, headers);
+
+        public static Task<string> PostRequestAsync(string requestUri, int timeoutMs, object body, Action<RequestHeaders> headers)
+        {
+            int statusCode = 0;
+            Exception exception = null;
+            return PostRequestAsync(requestUri, ref statusCode, ref exception, timeoutMs, body, headers);
+        }
+
+        /// <summary>
+        /// Posts the body (a string as it is, anything else as JSON) and hands back the status and
+        /// any failure; the returned task holds the answer.
+        /// </summary>
+        public static Task<string> PostRequestAsync(string requestUri, ref int statusCode, ref Exception exception, int timeoutMs, object body, Action<RequestHeaders> headers)
+        {
+            try
+            {
+                var (status, text) = Exchange("POST", requestUri, body, timeoutMs, headers);
+                statusCode = (int)status;
+                return Task.FromResult(text);
+            }
+            catch (Exception ex)
+            {
+                exception = ex;
+                return Task.FromException<string>(ex);
+            }
+        }
+
         private static LocalWebResponse<T> Send<T>(string method, string requestUri, object body, Action<RequestHeaders> headers)
         {
             var response = new LocalWebResponse<T>();
-            var request = (HttpWebRequest)WebRequest.Create(requestUri);
-            request.Method = method;
-            request.Accept = "application/json";
-            var requestHeaders = new RequestHeaders();
-            headers?.Invoke(requestHeaders);
-            if (!string.IsNullOrWhiteSpace(requestHeaders.Authorization))
-                request.Headers[HttpRequestHeader.Authorization] = requestHeaders.Authorization;
-            string text;
             try
             {
-                if (body != null)
-                {
-                    var bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(body));
-                    request.ContentType = "application/json";
-                    using (var stream = request.GetRequestStream())
-                        stream.Write(bytes, 0, bytes.Length);
-                }
-                using (var webResponse = (HttpWebResponse)request.GetResponse())
-                {
-                    response.HttpStatusCode = webResponse.StatusCode;
-                    text = ReadBody(webResponse);
-                }
-            }
-            catch (WebException ex) when (ex.Response is HttpWebResponse errorResponse)
-            {
-                response.HttpStatusCode = errorResponse.StatusCode;
-                response.Errors = ReadErrors(ReadBody(errorResponse));
-                return response;
+                var (status, text) = Exchange(method, requestUri, body, 100000, headers);
+                response.HttpStatusCode = status;
+                if ((int)status >= 200 && (int)status < 300)
+                    response.Value = ReadValue<T>(text);
+                else
+                    response.Errors = ReadErrors(text);
             }
             catch (WebException ex)
             {
                 // The service could not be reached: no status, the reason as the only error.
                 response.Errors[string.Empty] = ex.Message;
-                return response;
             }
-            response.Value = ReadValue<T>(text);
             return response;
+        }
+
+        /// <summary>
+        /// Sends the request and returns the status and body, also of an error answer; throws
+        /// only when no answer came.
+        /// </summary>
+        private static (HttpStatusCode, string) Exchange(string method, string requestUri, object body, int timeoutMs, Action<RequestHeaders> headers)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(requestUri);
+            request.Method = method;
+            request.Timeout = timeoutMs;
+            request.Accept = "application/json";
+            var requestHeaders = new RequestHeaders();
+            headers?.Invoke(requestHeaders);
+            if (!string.IsNullOrWhiteSpace(requestHeaders.Authorization))
+                request.Headers[HttpRequestHeader.Authorization] = requestHeaders.Authorization;
+            try
+            {
+                if (body != null || method != "GET")
+                {
+                    var bytes = body == null ? new byte[0] : Encoding.UTF8.GetBytes(body as string ?? JsonConvert.SerializeObject(body));
+                    request.ContentType = "application/json";
+                    using (var stream = request.GetRequestStream())
+                        stream.Write(bytes, 0, bytes.Length);
+                }
+                using (var webResponse = (HttpWebResponse)request.GetResponse())
+                    return (webResponse.StatusCode, ReadBody(webResponse));
+            }
+            catch (WebException ex) when (ex.Response is HttpWebResponse errorResponse)
+            {
+                return (errorResponse.StatusCode, ReadBody(errorResponse));
+            }
         }
 
         private static string ReadBody(HttpWebResponse webResponse)

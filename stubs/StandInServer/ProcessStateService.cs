@@ -1,0 +1,64 @@
+// Stand-in for the process-state and register-watch services: what is posted is stored in the
+// data folder and returned again; register history starts from registerhistory.json.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace StandInServer
+{
+    public class HistoryEntry
+    {
+        public string PcbId { get; set; }
+        /// <summary>The register's address as hex, high byte first, e.g. "10-21".</summary>
+        public string Address { get; set; }
+        /// <summary>The register's bytes as hex, in meter order.</summary>
+        public string Value { get; set; }
+        public DateTime Date { get; set; }
+    }
+
+    public class ProcessStateService
+    {
+        private const string Api = "/MeterProcessState/api";
+        private readonly string data;
+        private readonly object sync = new object();
+
+        public ProcessStateService(string dataDirectory)
+        {
+            data = dataDirectory;
+        }
+
+        public void Register(Server server)
+        {
+            server.Route("POST", Api + "/TestBench/SetCalibrationValues", r => Append("calibrationvalues.json", r.Body));
+            server.Route("GET", "/RegisterWatch/api/GetRegisterHistory", RegisterHistory);
+        }
+
+        private Reply Append(string file, JToken item)
+        {
+            lock (sync)
+            {
+                var items = Server.Load<JToken>(data, file);
+                items.Add(item);
+                Server.Save(data, file, items);
+            }
+            return Reply.Ok(true);
+        }
+
+        /// <summary>The history of a board, of one register address or, without one, of all.</summary>
+        private Reply RegisterHistory(Request request)
+        {
+            request.Query.TryGetValue("PcbID", out var pcbId);
+            request.Query.TryGetValue("Address", out var address);
+            lock (sync)
+            {
+                return Reply.Ok(Server.Load<HistoryEntry>(data, "registerhistory.json")
+                    .Where(e => e.PcbId == pcbId && (string.IsNullOrEmpty(address) || string.Equals(e.Address, address, StringComparison.OrdinalIgnoreCase)))
+                    .Select(e => new { e.PcbId, Address = Bytes(e.Address), Value = Bytes(e.Value), e.Date })
+                    .ToList());
+            }
+        }
+
+        private static byte[] Bytes(string hex) => hex.Split('-').Select(b => Convert.ToByte(b, 16)).ToArray();
+    }
+}
