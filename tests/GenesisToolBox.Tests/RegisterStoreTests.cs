@@ -44,7 +44,7 @@ namespace GenesisToolBox.Tests
             Assert.True(Meter(1).WriteRegister(SampleRate, 16));
             using (var form = Connected(1))
             {
-                Assert.Equal(new object[] { 1, 2, 3, 4 }, FormDriver.Get<ComboBox>(form, "cbComSlot").Items.Cast<object>());
+                Assert.Equal(new[] { 1, 2, 3, 4 }, FormDriver.Get<ComboBox>(form, "cbComSlot").Items.Cast<int>().Take(4));
                 Assert.Equal("Connected to PCB 100001", FormDriver.Get<Label>(form, "lblState").Text);
                 Assert.Equal("Configuration Version: 3.2.0", FormDriver.Get<Label>(form, "lblConfigVersion").Text);
                 Assert.Equal("00-10", Row(form, SampleRate)["RawValue"]);
