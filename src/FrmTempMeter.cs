@@ -24,7 +24,6 @@ using Jaltelio.Common.Logic.SoftwareAccessHelper;
 using Jaltelio.Common.Ui.CordonelPreadjustmentUi;
 using Jaltelio.Common.Ui.GenesisToolBox.Infrastructure;
 using Jaltelio.Common.Utils.Logging;
-using Jaltelio.Common.Utils.Logging.NLogBasedLogging;
 
 namespace Jaltelio.Common.Ui.GenesisToolBox
 {
@@ -89,7 +88,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         private List<RefTempRange> reftempRangeReq;
         private List<CordonelTempLut> cordonelTempLut;
         private DateTimeOffset start;
-        private TempHelper helper;
+        private TemperatureSource helper;
         private bool automatic;
         private AutomaticTemperatureCalibration automaticCalibration;
         private const int TAKE_LINES = 50;
@@ -437,7 +436,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             var sb = new StringBuilder();
 
             var result = LocalWebRequest.GetRequest(
-                $"http://203.0.113.25/MeterProcessState/api/TempFlange/GetLut?PcbId={PcbId}");
+                $"{Appsettings.ProcessStateServer}/MeterProcessState/api/TempFlange/GetLut?PcbId={PcbId}");
             sb.AppendLine("Ref Temp C°\t|\t AvgTof");
 
             // The list starts as a copy of all required ranges and covered ones are removed. If
@@ -502,7 +501,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             // e.g. "21,5" becomes "21.5". The reference value comes from nudRef, and the ToF is
             // the text last written to lblAvgDutTof.
             LocalWebRequest.PostRequestAsync(
-                $"http://203.0.113.25/MeterProcessState/api/TempFlange/AddLut?PcbId={currentGenesis.PcbId}&RefTempC={this.nudRef.Value.ToString().Replace(',', '.')}&AvgTof={lblAvgDutTof.Text.Replace(',', '.')}", null);
+                $"{Appsettings.ProcessStateServer}/MeterProcessState/api/TempFlange/AddLut?PcbId={currentGenesis.PcbId}&RefTempC={this.nudRef.Value.ToString().Replace(',', '.')}&AvgTof={lblAvgDutTof.Text.Replace(',', '.')}", null);
             // The state goes back to Connected, which disables Store again, so one recording can
             // be posted only once through the UI.
             this.SetEnabled(ProgrammState.Connected);
@@ -517,8 +516,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 short port = 0;
                 if (short.TryParse(this.txtComport.Text, out port))
                 {
-                    helper = new TempHelper();
-                    TempHelper.UniversalOpenCom(port, 4800, 8, 0, 0);
+                    helper = new TemperatureSource();
+                    TemperatureSource.UniversalOpenCom(port, 4800, 8, 0, 0);
                 }
 
 
@@ -612,7 +611,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     CalibrationRecord po = new CalibrationRecord();
                     while (currentGenesis.CurrentRecords.TryDequeue(out po)) ;
 
-                    var TempRef = helper.ReadCurrentDisplayValue();
+                    var TempRef = helper.GetTemperature();
 
                     string path = "Check.txt";
                     List<string> ab = new List<string>();
@@ -1175,6 +1174,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                         entrys[item][i].MaxRefTFutrue = Math.Abs(future.Average(a => a.refT) - entrys[item][i].refT);
                     }
                 }
+                MessageBox.Show(string.Join(Environment.NewLine, entrys.Select(s => $"Slot {s.Key}: {s.Value.Count} entries, max deviation past {s.Value.Max(v => v.MaxRefTPast)}, future {s.Value.Max(v => v.MaxRefTFutrue)}")));
 
             }
         }
@@ -1187,7 +1187,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         {
             var id = txtInterPolPcbId.Text;
             var f = LocalWebRequest.GetRequest(
-                $"http://203.0.113.25/MeterProcessState/api/TempFlange/GetLut?PcbId={id}", 50000);
+                $"{Appsettings.ProcessStateServer}/MeterProcessState/api/TempFlange/GetLut?PcbId={id}", 50000);
             var t = JsonConvert.DeserializeObject<List<CordonelTempLut>>(f);
             List<Tuple<double, double>> calibTable = new List<Tuple<double, double>>();
             foreach (var item in t.OrderBy(a => a.RefTempC))
@@ -1209,6 +1209,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     sb.AppendLine("NAN");
                 }
             }
+            MessageBox.Show(sb.ToString());
         }
 
         /// <summary>

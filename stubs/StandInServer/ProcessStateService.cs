@@ -2,6 +2,7 @@
 // data folder and returned again; register history starts from registerhistory.json.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -32,6 +33,8 @@ namespace StandInServer
         {
             server.Route("POST", Api + "/TestBench/SetCalibrationValues", r => Append("calibrationvalues.json", r.Body));
             server.Route("GET", "/RegisterWatch/api/GetRegisterHistory", RegisterHistory);
+            server.Route("GET", Api + "/TempFlange/GetLut", r => Reply.Ok(Luts().Where(l => (int)l["PcbId"] == int.Parse(r.Query["PcbId"]))));
+            server.Route("POST", Api + "/TempFlange/AddLut", AddLut);
         }
 
         private Reply Append(string file, JToken item)
@@ -43,6 +46,33 @@ namespace StandInServer
                 Server.Save(data, file, items);
             }
             return Reply.Ok(true);
+        }
+
+        private List<JObject> Luts()
+        {
+            lock (sync)
+                return Server.Load<JObject>(data, "luts.json");
+        }
+
+        /// <summary>Adds a LUT row of a board, active from now on.</summary>
+        private Reply AddLut(Request request)
+        {
+            lock (sync)
+            {
+                var luts = Luts();
+                var row = new JObject
+                {
+                    ["Id"] = luts.Count == 0 ? 1 : luts.Max(l => (int)l["Id"]) + 1,
+                    ["PcbId"] = int.Parse(request.Query["PcbId"]),
+                    ["RefTempC"] = double.Parse(request.Query["RefTempC"], CultureInfo.InvariantCulture),
+                    ["AvgTof"] = double.Parse(request.Query["AvgTof"], CultureInfo.InvariantCulture),
+                    ["Active"] = true,
+                    ["Timestamp"] = DateTime.Now,
+                };
+                luts.Add(row);
+                Server.Save(data, "luts.json", luts);
+                return Reply.Ok(row);
+            }
         }
 
         /// <summary>The history of a board, of one register address or, without one, of all.</summary>

@@ -125,7 +125,7 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
         public string InterfaceVersion { get; set; }
     }
 
-    public class GenesisMeter : Meter
+    public partial class GenesisMeter : Meter
     {
         private readonly GenesisConfigurationReader configuration = new GenesisConfigurationReader(GenesisConfigurationReader.FindConfigurationFile());
         private SimulatedMeter device;
@@ -232,7 +232,7 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
             device = null;
         }
 
-        private SimulatedMeter Device => device ?? throw new InvalidOperationException("The meter is not set up.");
+        internal SimulatedMeter Device => device ?? throw new InvalidOperationException("The meter is not set up.");
 
         /// <summary>Logged on, or logged on now when auto logon is enabled.</summary>
         private bool Session() => IsLoggedOn || (autoLogon && device != null && Login());

@@ -1,9 +1,11 @@
 // Stand-in for the device: a simulated Genesis meter per slot, its registers held in memory and
 // starting from the defaults of configuration.json. No serial protocol is spoken.
+using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Applications;
+using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages.MeasurementRecords;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
 using static Jaltelio.Common.CommonCore.Consts;
 
@@ -36,6 +38,15 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
         public string CoreRevision { get; } = "r4711";
 
         public bool Streaming { get; set; }
+
+        public bool Measuring { get; set; }
+
+        /// <summary>The water's temperature; the thermometer stand-in reads GMH_TEMPERATURE.</summary>
+        public double TemperatureDegC { get; set; } = 20;
+
+        public double FlowCmPh { get; set; }
+
+        private readonly Random noise = new Random();
 
         public string LcdText { get; private set; } = "";
 
@@ -83,6 +94,36 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
         }
 
         public bool Store() => true;
+
+        /// <summary>
+        /// One sample of channels 1 to 3 over a 100 mm path: the time of flight falls as the speed
+        /// of sound in water rises with the temperature (about 1482 m/s at 20 degrees C).
+        /// </summary>
+        public IEnumerable<CalibrationRecord> Sample(double timeS, double intervalS)
+        {
+            double speed = 1402.7 + 5.04 * TemperatureDegC - 0.058 * TemperatureDegC * TemperatureDegC;
+            double flowSpeed = FlowCmPh / 3600 / 0.0002;
+            for (int channel = 1; channel <= 3; channel++)
+            {
+                double jitter;
+                lock (noise) jitter = (noise.NextDouble() - 0.5) * 2e-9;
+                yield return new CalibrationRecord
+                {
+                    Channel = channel,
+                    Validation = 1,
+                    TotalTimeOfFlightS = 0.1 / speed + jitter,
+                    DeltaTimeOfFlightS = 2 * 0.1 * flowSpeed / (speed * speed),
+                    DeltaVolumeQm = FlowCmPh / 3600 * intervalS,
+                    SampleIntervalS = intervalS,
+                    AmplitudeUpV = 1.2 + jitter * 1e8,
+                    AmplitudeDownV = 1.2 - jitter * 1e8,
+                    PulseWidthRatioUp = 0.5,
+                    PulseWidthRatioDown = 0.5,
+                    TemperatureDegC = TemperatureDegC,
+                    TimeS = timeS,
+                };
+            }
+        }
 
         /// <summary>Shows two display bytes as hex, or restores the normal display.</summary>
         public bool SetLcdText(bool restore, byte[] text)

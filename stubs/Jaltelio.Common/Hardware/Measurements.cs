@@ -1,0 +1,108 @@
+// Stand-in for the maker's measurement library: the zero-flow meter, which records what the
+// simulated device measures, and its records.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages;
+using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages.MeasurementRecords;
+using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
+
+namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages
+{
+    /// <summary>The flow a channel measures now.</summary>
+    public class MeasurementResult
+    {
+        public int Channel { get; set; }
+        public double? DutFlowRateCmPh { get; set; }
+    }
+}
+
+namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages.MeasurementRecords
+{
+    /// <summary>One sample of one ultrasonic channel (the "@H" record of the streaming log).</summary>
+    public class CalibrationRecord
+    {
+        public int Channel { get; set; }
+        public int Validation { get; set; }
+        public double TotalTimeOfFlightS { get; set; }
+        public double DeltaTimeOfFlightS { get; set; }
+        public double DeltaVolumeQm { get; set; }
+        public double VolumeCm { get; set; }
+        public double SampleIntervalS { get; set; }
+        public double AmplitudeUpV { get; set; }
+        public double AmplitudeDownV { get; set; }
+        public double PulseWidthRatioUp { get; set; }
+        public double PulseWidthRatioDown { get; set; }
+        public double TemperatureDegC { get; set; }
+        public double TimeS { get; set; }
+    }
+}
+
+namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
+{
+    public partial class GenesisMeter
+    {
+        public void StartMeasurement() => Device.Measuring = true;
+
+        /// <summary>The flow of channel 0 (the display) and of the three paths.</summary>
+        public List<MeasurementResult> GetAllMeasurementResults() =>
+            Enumerable.Range(0, 4).Select(c => new MeasurementResult { Channel = c, DutFlowRateCmPh = Device.Measuring ? Device.FlowCmPh : (double?)null }).ToList();
+    }
+
+    /// <summary>
+    /// A meter measuring at zero flow: while it records, every sample of the device (at its
+    /// sample rate) is queued in CurrentRecords.
+    /// </summary>
+    public class ZeroFlowGenesisMeter : GenesisMeter
+    {
+        private Timer sampler;
+        private double timeS;
+
+        public ZeroFlowGenesisMeter(int slot, int retries, bool enableAutoLogon = true)
+        {
+            SetupFromConfigFile(slot, false, enableAutoLogon);
+        }
+
+        public ConcurrentQueue<CalibrationRecord> CurrentRecords { get; } = new ConcurrentQueue<CalibrationRecord>();
+
+        public void InitMeasurement()
+        {
+            StopRecordData();
+            while (CurrentRecords.TryDequeue(out _))
+            {
+            }
+        }
+
+        public void StartRecordData()
+        {
+            StopRecordData();
+            sampler = new Timer(_ => Sample(), null, 0, 100);
+        }
+
+        public void StopRecordData()
+        {
+            sampler?.Dispose();
+            sampler = null;
+        }
+
+        /// <summary>Runs every 100 ms; queues as many samples as the sample rate gives for that time.</summary>
+        private void Sample()
+        {
+            var device = Device;
+            var rate = RegisterConverter.ByteArrayToValue<ushort>(device.Read(GetConfigRegistersDefinitions().GetRegisterDefinitionByName(Register.Genesisflow.SampleRate)));
+            if (!device.Measuring || rate == 0)
+                return;
+            for (double due = timeS + 0.1; timeS < due; timeS += 1.0 / rate)
+                foreach (var record in device.Sample(timeS, 1.0 / rate))
+                    CurrentRecords.Enqueue(record);
+        }
+
+        public override void Dispose()
+        {
+            StopRecordData();
+            base.Dispose();
+        }
+    }
+}

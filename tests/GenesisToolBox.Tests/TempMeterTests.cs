@@ -1,0 +1,176 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore;
+using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
+using Jaltelio.Common.Ui.GenesisToolBox;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace GenesisToolBox.Tests
+{
+    public class TempMeterTests : StandIn
+    {
+        // The simulated meter's time of flight over its 100 mm path at a water temperature.
+        private static double Tof(double degC) => 0.1 / (1402.7 + 5.04 * degC - 0.058 * degC * degC);
+
+        private static void PostLut(int pcbId, double refTemp, double tof)
+        {
+            using (var client = new WebClient())
+                client.UploadString(string.Format(CultureInfo.InvariantCulture,
+                    "http://localhost:52822/MeterProcessState/api/TempFlange/AddLut?PcbId={0}&RefTempC={1}&AvgTof={2}", pcbId, refTemp, tof), "");
+        }
+
+        private static FrmTempMeter Connected(int slot)
+        {
+            var form = new FrmTempMeter();
+            form.Show();
+            FormDriver.Get<ToolStripComboBox>(form, "slotsList").SelectedItem = slot;
+            FormDriver.Click(form, "BtnConnect_Click");
+            FormDriver.WaitFor(() => FormDriver.Get<ToolStripTextBox>(form, "pcbidTextBox").Text == (100000 + slot).ToString());
+            return form;
+        }
+
+        private static void Recorded(FrmTempMeter form) =>
+            FormDriver.WaitFor(() => FormDriver.Get<ZeroFlowGenesisMeter>(form, "currentGenesis").CurrentRecords.Count > 20);
+
+        [Fact]
+        public void Connect_ListsTheLutWithItsMissingBands_AndDisconnects()
+        {
+            PostLut(100001, 8, Tof(8));
+            using (var form = Connected(1))
+            {
+                var luts = FormDriver.Get<TextBox>(form, "txtLuts");
+                Assert.StartsWith("Ref Temp C°\t|\t AvgTof", luts.Text);
+                Assert.Contains("8.00000000\t|\t" + Tof(8), luts.Text);
+                Assert.DoesNotContain("7-9\t|\t Missing", luts.Text);
+                Assert.Contains("33-36\t|\t Missing", luts.Text);
+                Assert.Equal(System.Drawing.Color.IndianRed, luts.BackColor);
+                Assert.Equal(1, FormDriver.Get<ListView>(form, "connectedMeters").Items.Count);
+
+                PostLut(100001, 35, Tof(35));
+                FormDriver.Click(form, "btnRefreshLut_Click");
+                FormDriver.WaitFor(() => !luts.Text.Contains("33-36\t|\t Missing"));
+
+                FormDriver.Click(form, "BtnDisconnect_Click");
+                Assert.Equal("not connected", FormDriver.Get<ToolStripTextBox>(form, "pcbidTextBox").Text);
+            }
+        }
+
+        [Fact]
+        public void RecordAndStore_PostsTheAverageTof_ThenTheCheckComparesWithTheThermometer()
+        {
+            Environment.SetEnvironmentVariable("GMH_TEMPERATURE", "21.5");
+            double average;
+            // The check interpolates in the order the rows were stored: falling times of flight.
+            PostLut(100002, 10, Tof(10));
+            using (var form = Connected(2))
+            {
+                FormDriver.Click(form, "BtnStartRecord_Click");
+                Recorded(form);
+                FormDriver.Click(form, "BtnStopRecord_Click");
+                average = double.Parse(FormDriver.Get<Label>(form, "lblAvgDutTof").Text);
+                Assert.Equal(Tof(20), average, 9);
+                FormDriver.Get<NumericUpDown>(form, "nudRef").Value = 20;
+                FormDriver.Click(form, "btnAddLut_Click");
+                PostLut(100002, 30, Tof(30));
+                FormDriver.Click(form, "btnRefreshLut_Click");
+                FormDriver.WaitFor(() => FormDriver.Get<TextBox>(form, "txtLuts").Text.Contains("30.00000000"));
+
+                File.Delete("Check.txt");
+                FormDriver.Get<TextBox>(form, "txtComport").Text = "3";
+                FormDriver.Click(form, "btnCheck_Click");
+                Recorded(form);
+                FormDriver.Click(form, "timer1_Tick");
+                FormDriver.Click(form, "btnCheck_Click");
+            }
+            var check = File.ReadAllLines("Check.txt").Single().Split(',');
+            Assert.Equal("100002", check[0]);
+            Assert.Equal(20, double.Parse(check[1]), 1);
+            Assert.Equal("21.5", check[2].Trim());
+            var stored = JArray.Parse(File.ReadAllText(Path.Combine(DataDirectory, "luts.json"))).Single(l => (double)l["RefTempC"] == 20);
+            Assert.Equal(average, (double)stored["AvgTof"], 12);
+        }
+
+        [Fact]
+        public void AutomaticCalibration_SavesItsSettings_ReportsEachMeter_AndWritesTheTempTofFile()
+        {
+            using (var form = Connected(3))
+            {
+                FormDriver.Get<TextBox>(form, "GMHPort").Text = "5";
+                FormDriver.Get<TextBox>(form, "messurementStepMS").Text = "400";
+                FormDriver.Get<TextBox>(form, "messurementDauerMS").Text = "300";
+                FormDriver.Click(form, "SaveSettingsBtn_Click");
+                Assert.Equal(5, Jaltelio.Common.Ui.GenesisToolBox.Infrastructure.Appsettings.GMHPort);
+
+                FormDriver.Click(form, "StartAutomaticBtn_Clicked");
+                var messages = FormDriver.Get<RichTextBox>(form, "automaticContentBox");
+                FormDriver.WaitFor(() => messages.Text.Contains("Step 1: slot 3, PcbId 100003, average ToF 6.7"));
+                FormDriver.Click(form, "StopAutomaticBtn_Clicked");
+                FormDriver.WaitFor(() => messages.Text.Contains("Automatic calibration stopped"));
+                var start = FormDriver.Get<DateTimeOffset>(form, "start");
+                Assert.True(File.Exists("100003_" + start.ToString("yyyy_MM_dd_HH-mm-ss") + ".TempTof"));
+            }
+        }
+
+        [Fact]
+        public void CalculateLut_Interpolation_AndTheTestFile()
+        {
+            PostLut(100004, 10, Tof(10));
+            PostLut(100004, 20, Tof(20));
+            PostLut(100004, 30, Tof(30));
+            var file = Path.Combine(AppData.Genesis, "reference.csv");
+            File.WriteAllLines(file, Enumerable.Range(0, 50).Select(i => $"2026-12-01 10:00:{i:00};{(i == 25 ? 25 : 20)};1;{Tof(20)}"));
+            using (var form = new FrmTempMeter())
+            {
+                form.Show();
+                Assert.Equal(new[] { "Slot 1: 50 entries, max deviation past 5, future 4.75" }, FormDriver.Click(form, "button1_Click", file));
+
+                FormDriver.Get<TextBox>(form, "txtInterPolPcbId").Text = "100004";
+                FormDriver.Get<TextBox>(form, "txtInterpolTofs").Text = string.Join("\r\n", Tof(15), Tof(25), "x", Tof(50));
+                var temperatures = FormDriver.Click(form, "button2_Click").Single().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.InRange(double.Parse(temperatures[0]), 14.5, 16);
+                Assert.InRange(double.Parse(temperatures[1]), 24.5, 26);
+                Assert.Equal("NAN", temperatures[2]);
+                Assert.Equal("1", temperatures[3]);
+
+                FormDriver.Click(form, "TestBtn_Click");
+                var start = FormDriver.Get<DateTimeOffset>(form, "start");
+                var test = "124563_" + start.ToString("yyyy_MM_dd_HH-mm-ss") + ".TempTof";
+                Assert.True(JArray.Parse(File.ReadAllText(test)).Count > 6 * 150);
+                File.Delete(test);
+            }
+        }
+
+        [Fact]
+        public void ReCalibration_WritesAndReadsTheCalibrationRegisters()
+        {
+            using (var form = Connected(4))
+            {
+                FormDriver.Get<NumericUpDown>(form, "nudSampleRate").Value = 8;
+                FormDriver.Click(form, "btnWirte_Click");
+                FormDriver.Get<NumericUpDown>(form, "nudTemp").Value = 21.5m;
+                FormDriver.Click(form, "BtnWritetemp_Click");
+                FormDriver.Get<NumericUpDown>(form, "nudZeroOffset2").Value = -12;
+                FormDriver.Get<NumericUpDown>(form, "nudCal3").Value = 10123;
+                FormDriver.Click(form, "button3_Click");
+                FormDriver.Get<NumericUpDown>(form, "nudCal3").Value = 0;
+                FormDriver.Click(form, "brnRead_Click");
+                Assert.Equal(-12, FormDriver.Get<NumericUpDown>(form, "nudZeroOffset2").Value);
+                Assert.Equal(10123, FormDriver.Get<NumericUpDown>(form, "nudCal3").Value);
+
+                FormDriver.Click(form, "btnStartM_Click");
+                FormDriver.Click(form, "btnRefeshM_Click");
+                Assert.Equal("0", FormDriver.Get<Label>(form, "lblFlowChnl2").Text);
+                FormDriver.Click(form, "btnStopM_Click");
+            }
+            var meter = new GenesisMeter();
+            meter.SetupFromConfigFile(4, true);
+            Assert.Equal(8, RegisterConverter.ByteArrayToValue<ushort>(meter.ReadRegister(Register.Genesisflow.SampleRate)));
+            Assert.Equal(88064, RegisterConverter.ByteArrayToValue<int>(meter.ReadRegister(Register.Genesisflow.ToFTempCalibrate)));
+        }
+    }
+}
