@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Jaltelio.Common.Ui.GenesisToolBox
 {
@@ -20,7 +21,11 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
     }
     public void Calc()
     {
-        
+        // The average of each hit level's collected values; a level without values stays 0.
+        foreach (var amps in this.Amplitudes)
+        {
+            amps.AVG = amps.Values.Any() ? amps.Values.Average() : 0;
+        }
     }
     }
     public class Amps {

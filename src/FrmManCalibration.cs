@@ -11,23 +11,20 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CordonelPreadjustmentUi;
+using Jaltelio.Common.Ui.CordonelPreadjustmentUi;
 using NLog;
 using NLog.Config;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages.MeasurementRecords;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore;
-using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisFile;
-using Jaltelio.Common.Hardware.WaterMeter.Genesis.Protocols.RequestProtocol.GenesisRequests;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
 using Jaltelio.Common.Hardware.WaterMeter.WaterMeterCore;
-using Jaltelio.Common.Logic.ProductionOrderCore.OrderData;
+using static Jaltelio.Common.Logic.ProductionOrderCore.OrderData;
 using System.Net.Http;
 using RestSharp;
 
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Protocols.RequestProtocol;
 using Jaltelio.Common.Metrology.Measurements;
-using Jaltelio.Common.Metrology.Measurements.Consts;
 using Newtonsoft.Json;
 using Jaltelio.Common.Logic.SoftwareAccessHelper;
 using Jaltelio.Common.CommonCore.Configuration;
@@ -59,6 +56,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         private bool automatic = false;
         private object connectedMeters = null;
         private AmpHelper amp = new AmpHelper();
+        private int ampIndex;
         public FrmManCalibration()
         {
             InitializeComponent();
@@ -103,6 +101,10 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                         {
                             Thread.Sleep(2000);
                             meter.Login();
+                        }
+                        if (meter.IsLoggedOn)
+                        {
+                            currentGenesis = meter;
                         }
                         return;
                     });
@@ -777,9 +779,55 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 
         private void ShowAmps()
         {
-
-
+            dgvAmps.DataSource = amp.Amplitudes.Select(a => new { a.HitLevel, a.AVG }).ToList();
+            dgvAmps.ClearSelection();
+            dgvAmps.Rows[ampIndex].Selected = true;
         }
+
+        /// <summary>
+        /// Start adds the amplitudes of the records the meter took since the last Start to the
+        /// selected hit level and shows the averages.
+        /// </summary>
+        private void btnStatAmp_Click(object sender, EventArgs e)
+        {
+            if (currentGenesis == null || amp.Amplitudes.Count == 0)
+            {
+                return;
+            }
+            while (currentGenesis.CurrentRecords.TryDequeue(out var record))
+            {
+                amp.Amplitudes[ampIndex].Values.Add(record.AmplitudeUpV);
+            }
+            amp.Calc();
+            ShowAmps();
+            currentGenesis.StartRecordData();
+        }
+
+        /// <summary>
+        /// &lt; and &gt; select the next lower or higher hit level and set it as the meter's first
+        /// hit level on all three paths.
+        /// </summary>
+        private void SelectHitLevel(int step)
+        {
+            if (currentGenesis == null || amp.Amplitudes.Count == 0)
+            {
+                return;
+            }
+            ampIndex = Math.Max(0, Math.Min(amp.Amplitudes.Count - 1, ampIndex + step));
+            foreach (var register in new[] { Register.Genesisflow.FirstHitPercent1, Register.Genesisflow.FirstHitPercent2, Register.Genesisflow.FirstHitPercent3 })
+            {
+                currentGenesis.WriteRegister(register, amp.Amplitudes[ampIndex].HitLevel);
+            }
+            while (currentGenesis.CurrentRecords.TryDequeue(out _))
+            {
+            }
+            currentGenesis.StartRecordData();
+            ShowAmps();
+        }
+
+        private void btnAmpBack_Click(object sender, EventArgs e) => SelectHitLevel(-1);
+
+        private void btnApmFor_Click(object sender, EventArgs e) => SelectHitLevel(1);
 
         #region Designer
 
@@ -1380,6 +1428,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             this.brnRead.TabIndex = 22;
             this.brnRead.Text = "Read";
             this.brnRead.UseVisualStyleBackColor = true;
+            this.brnRead.Click += new EventHandler(this.brnRead_Click);
             // 
             // label18
             // 
@@ -1453,6 +1502,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             this.BtnWritetemp.TabIndex = 14;
             this.BtnWritetemp.Text = "WriteTemp";
             this.BtnWritetemp.UseVisualStyleBackColor = true;
+            this.BtnWritetemp.Click += new EventHandler(this.BtnWritetemp_Click);
             // 
             // nudTemp
             // 
@@ -1498,6 +1548,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             this.btnStatAmp.TabIndex = 1;
             this.btnStatAmp.Text = "Start";
             this.btnStatAmp.UseVisualStyleBackColor = true;
+            this.btnStatAmp.Click += new EventHandler(this.btnStatAmp_Click);
             // 
             // btnAmpBack
             // 
@@ -1507,6 +1558,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             this.btnAmpBack.TabIndex = 2;
             this.btnAmpBack.Text = "<";
             this.btnAmpBack.UseVisualStyleBackColor = true;
+            this.btnAmpBack.Click += new EventHandler(this.btnAmpBack_Click);
             // 
             // btnApmFor
             // 
@@ -1516,6 +1568,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             this.btnApmFor.TabIndex = 3;
             this.btnApmFor.Text = ">";
             this.btnApmFor.UseVisualStyleBackColor = true;
+            this.btnApmFor.Click += new EventHandler(this.btnApmFor_Click);
             // 
             // btnLoad
             // 

@@ -16,10 +16,7 @@ namespace Jaltelio.Common.Ui.CordonelPreadjustmentUi
         RecordRuning,
         RecordStoped
     }
-}
 
-namespace TempFlansh
-{
     /// <summary>A reference temperature and the time of flight measured with it.</summary>
     public class TempTofCalc
     {
@@ -27,7 +24,10 @@ namespace TempFlansh
         public double RefTemp { get; set; }
         public double Tof { get; set; }
     }
+}
 
+namespace TempFlansh
+{
     /// <summary>What the automatic calibration asks of the temperature tool.</summary>
     public interface ITempMeterForm
     {

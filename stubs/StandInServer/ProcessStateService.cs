@@ -35,6 +35,8 @@ namespace StandInServer
             server.Route("GET", "/RegisterWatch/api/GetRegisterHistory", RegisterHistory);
             server.Route("GET", Api + "/TempFlange/GetLut", r => Reply.Ok(Luts().Where(l => (int)l["PcbId"] == int.Parse(r.Query["PcbId"]))));
             server.Route("POST", Api + "/TempFlange/AddLut", AddLut);
+            server.Route("GET", "/FinalCheck/api/GetMetersizeProgrammingData", r => Reply.Ok(ProgrammingData(r.Query["MeterSize"]) ?? new JObject()));
+            server.Route("POST", "/FinalCheck/api/SetMetersizeProgrammingData", SetProgrammingData);
         }
 
         private Reply Append(string file, JToken item)
@@ -73,6 +75,25 @@ namespace StandInServer
                 Server.Save(data, "luts.json", luts);
                 return Reply.Ok(row);
             }
+        }
+
+        /// <summary>The programming values stored for a meter size, or null.</summary>
+        private JObject ProgrammingData(string meterSize)
+        {
+            lock (sync)
+                return Server.Load<JObject>(data, "programmingdata.json").FirstOrDefault(p => (string)p["MeterSize"] == meterSize)?.Value<JObject>("Values");
+        }
+
+        private Reply SetProgrammingData(Request request)
+        {
+            lock (sync)
+            {
+                var sizes = Server.Load<JObject>(data, "programmingdata.json");
+                sizes.RemoveAll(p => (string)p["MeterSize"] == request.Query["ParameterMeterSize"]);
+                sizes.Add(new JObject { ["MeterSize"] = request.Query["ParameterMeterSize"], ["Values"] = request.Body });
+                Server.Save(data, "programmingdata.json", sizes);
+            }
+            return Reply.Ok(true);
         }
 
         /// <summary>The history of a board, of one register address or, without one, of all.</summary>

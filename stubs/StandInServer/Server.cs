@@ -85,7 +85,8 @@ namespace StandInServer
                 var authorization = context.Request.Headers["Authorization"] ?? "";
                 if (authorization.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase))
                     request.Token = authorization.Substring(7).Trim();
-                var key = context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath.TrimEnd('/');
+                // Repeated slashes, as when a base address ending in '/' is joined with "/name", count once.
+                var key = context.Request.HttpMethod + " " + System.Text.RegularExpressions.Regex.Replace(context.Request.Url.AbsolutePath, "/+", "/").TrimEnd('/');
                 reply = routes.TryGetValue(key, out var handler)
                     ? handler(request)
                     : Reply.Error(HttpStatusCode.NotFound, new Dictionary<string, string> { { "", "No such service: " + key } });

@@ -8,6 +8,15 @@ using System.Threading;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages.MeasurementRecords;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
+using Jaltelio.Common.Metrology.Measurements;
+
+namespace Jaltelio.Common.Metrology.Measurements
+{
+    /// <summary>A record of what a meter measured.</summary>
+    public interface IMeasurementRecord
+    {
+    }
+}
 
 namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages
 {
@@ -22,7 +31,7 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages
 namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages.MeasurementRecords
 {
     /// <summary>One sample of one ultrasonic channel (the "@H" record of the streaming log).</summary>
-    public class CalibrationRecord
+    public class CalibrationRecord : IMeasurementRecord
     {
         public int Channel { get; set; }
         public int Validation { get; set; }
@@ -46,9 +55,17 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
     {
         public void StartMeasurement() => Device.Measuring = true;
 
-        /// <summary>The flow of channel 0 (the display) and of the three paths.</summary>
-        public List<MeasurementResult> GetAllMeasurementResults() =>
-            Enumerable.Range(0, 4).Select(c => new MeasurementResult { Channel = c, DutFlowRateCmPh = Device.Measuring ? Device.FlowCmPh : (double?)null }).ToList();
+        /// <summary>
+        /// The flow of channel 0 (the display) and of the three paths, or of the given channels;
+        /// the simulated device answers at once, so no timeout is waited for.
+        /// </summary>
+        public List<MeasurementResult> GetAllMeasurementResults(IEnumerable<int> channels = null, int? timeoutMs = null, bool stopMeasurement = false)
+        {
+            var results = (channels ?? Enumerable.Range(0, 4)).Select(c => new MeasurementResult { Channel = c, DutFlowRateCmPh = Device.Measuring ? Device.FlowCmPh : (double?)null }).ToList();
+            if (stopMeasurement)
+                Device.Measuring = false;
+            return results;
+        }
     }
 
     /// <summary>
@@ -75,10 +92,11 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
             }
         }
 
-        public void StartRecordData()
+        /// <summary>With maxRecords above 0 only the newest that many records are kept.</summary>
+        public void StartRecordData(int maxRecords = 0)
         {
             StopRecordData();
-            sampler = new Timer(_ => Sample(), null, 0, 100);
+            sampler = new Timer(_ => Sample(maxRecords), null, 0, 100);
         }
 
         public void StopRecordData()
@@ -88,7 +106,7 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
         }
 
         /// <summary>Runs every 100 ms; queues as many samples as the sample rate gives for that time.</summary>
-        private void Sample()
+        private void Sample(int maxRecords)
         {
             var device = Device;
             var rate = RegisterConverter.ByteArrayToValue<ushort>(device.Read(GetConfigRegistersDefinitions().GetRegisterDefinitionByName(Register.Genesisflow.SampleRate)));
@@ -97,6 +115,8 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
             for (double due = timeS + 0.1; timeS < due; timeS += 1.0 / rate)
                 foreach (var record in device.Sample(timeS, 1.0 / rate))
                     CurrentRecords.Enqueue(record);
+            while (maxRecords > 0 && CurrentRecords.Count > maxRecords)
+                CurrentRecords.TryDequeue(out _);
         }
 
         public override void Dispose()
