@@ -87,6 +87,7 @@ namespace GenesisToolBox
         public FrmLegacyTestApp()
         {
             InitializeComponent();
+            this.controlBatch = this.ctlBatch;
 
             // The slot list comes only from the user's roaming application data folder, under
             // Genesis\SerialConfig.json.

@@ -6,11 +6,11 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore
         /// <summary>Nominal meter sizes; the value is what the meter's MeterSize register holds.</summary>
         public enum MeterSize
         {
-            DN15 = 15,
-            DN20 = 20,
-            DN25 = 25,
-            DN32 = 32,
-            DN40 = 40
+            _15 = 15,
+            _20 = 20,
+            _25 = 25,
+            _32 = 32,
+            _40 = 40
         }
     }
 }

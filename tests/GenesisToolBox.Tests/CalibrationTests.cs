@@ -21,13 +21,13 @@ namespace GenesisToolBox.Tests
         [Fact]
         public void ProcessParameter_SaveThenLoad_ReturnsTheSavedValues()
         {
-            using (var form = WithMeterSize(OrderData.MeterSize.DN20))
+            using (var form = WithMeterSize(OrderData.MeterSize._20))
             {
                 FormDriver.Get<NumericUpDown>(form, "nudGENESISFLOW_Timeout").Value = 77;
                 FormDriver.Get<NumericUpDown>(form, "nudGENESISFLOW_MeterSize").Value = 20;
                 FormDriver.Click(form, "btnWrite_Click");
             }
-            using (var form = WithMeterSize(OrderData.MeterSize.DN20))
+            using (var form = WithMeterSize(OrderData.MeterSize._20))
             {
                 Assert.Equal(77, FormDriver.Get<NumericUpDown>(form, "nudGENESISFLOW_Timeout").Value);
                 Assert.Equal(20, FormDriver.Get<NumericUpDown>(form, "nudGENESISFLOW_MeterSize").Value);
@@ -69,8 +69,8 @@ namespace GenesisToolBox.Tests
 
                 // The Init tab shows the meter's size; Get adds the service's rows to the defaults.
                 FormDriver.Get<TabControl>(form, "multiflancshCalibration").SelectedTab = FormDriver.Get<TabPage>(form, "tabInit");
-                Assert.Equal(OrderData.MeterSize.DN15, FormDriver.Get<ComboBox>(form, "cb_Metersize").SelectedItem);
-                FormDriver.Get<ComboBox>(form, "cb_Metersize").SelectedItem = OrderData.MeterSize.DN25;
+                Assert.Equal(OrderData.MeterSize._15, FormDriver.Get<ComboBox>(form, "cb_Metersize").SelectedItem);
+                FormDriver.Get<ComboBox>(form, "cb_Metersize").SelectedItem = OrderData.MeterSize._25;
                 FormDriver.Click(form, "btnGet_Click");
                 var rows = FormDriver.Get<DataGridView>(form, "dgvInit").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
                 Assert.Equal("25", rows.Single(r => (string)r.Cells[0].Value == Register.Genesisflow.MeterSize).Cells[1].Value);

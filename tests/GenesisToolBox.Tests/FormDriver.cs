@@ -21,13 +21,16 @@ namespace GenesisToolBox.Tests
 
         /// <summary>Calls a handler and returns the texts of the message boxes it showed.</summary>
         public static List<string> Click(object owner, string handler, string file = null, object args = null) =>
-            Run(() => owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { owner, args ?? EventArgs.Empty }), file);
+            Run(_ => owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { owner, args ?? EventArgs.Empty }), file);
 
         /// <summary>Keeps the form's messages flowing until the condition holds (30 s at most).</summary>
-        public static List<string> WaitFor(Func<bool> condition) => Run(() =>
+        public static List<string> WaitFor(Func<bool> condition) => WaitFor(_ => condition());
+
+        /// <summary>The same, with a condition on the texts of the message boxes shown so far.</summary>
+        public static List<string> WaitFor(Func<List<string>, bool> condition) => Run(messages =>
         {
             var watch = Stopwatch.StartNew();
-            while (!condition())
+            while (!condition(messages))
             {
                 if (watch.Elapsed > TimeSpan.FromSeconds(30))
                     throw new TimeoutException("The form did not finish.");
@@ -36,7 +39,7 @@ namespace GenesisToolBox.Tests
             }
         });
 
-        private static List<string> Run(Action action, string file = null)
+        private static List<string> Run(Action<List<string>> action, string file = null)
         {
             var messages = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -59,7 +62,7 @@ namespace GenesisToolBox.Tests
             timer.Start();
             try
             {
-                action();
+                action(messages);
             }
             catch (TargetInvocationException ex)
             {
