@@ -15,6 +15,7 @@ using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore;
 using Jaltelio.Common.Hardware.WaterMeter.WaterMeterCore;
 using Jaltelio.Common.Ui.GenesisToolBox.Ctls;
 using Jaltelio.Common.Logic.ProductionOrderCore;
+using ByteArrayStyle = Jaltelio.Common.Utils.ByteArrayStyle;
 
 namespace Jaltelio.Common.Ui.GenesisToolBox
 {

@@ -14,8 +14,11 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             InitializeComponent();
         }
 
+        private readonly List<string> decodedFiles = new List<string>();
+
         private void button1_Click(object sender, EventArgs e)
         {
+            decodedFiles.Clear();
             FolderBrowserDialog folderDlg = new FolderBrowserDialog();
             if (folderDlg.ShowDialog() == DialogResult.OK)
             {
@@ -28,6 +31,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 {
                     CheckDir(subDir);
                 }
+                MessageBox.Show("Decoded:" + Environment.NewLine + string.Join(Environment.NewLine, decodedFiles.Distinct()));
             }
         }
 
@@ -43,8 +47,13 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 
         }
 
-        private void DecodeFile(string Slot, string SerialNumber, string PGNr, string[] Raw, List<BaseLine> Measuremnt)
+        /// <summary>
+        /// One CSV line per raw line: line number, time, raw text and the flow-test line last
+        /// logged at or before it.
+        /// </summary>
+        private List<string> DecodeFile(string Slot, string SerialNumber, string PGNr, string[] Raw, List<BaseLine> Measuremnt)
         {
+            var decoded = new List<string> { "LineNr;Date;Raw;FlowTest" };
             // Raw.First and Raw.Last throw on an empty file.
             var test = decodeBaseLine(Raw.First());
 
@@ -53,12 +62,17 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             foreach (var line in Raw)
             {
                 var rawLine = decodeRawLine(line);
+                rawLine.LineNr = decoded.Count;
+                var flowTest = Measuremnt?.LastOrDefault(m => m.LineDate <= rawLine.LineDate)?.RawText;
+                decoded.Add($"{rawLine.LineNr};{rawLine.LineDate:yyyy-MM-dd HH:mm:ss.fff};{rawLine.RawText};{flowTest}");
             }
+            return decoded;
         }
 
         private RawLine decodeRawLine(string line)
         {
-            RawLine decodeLine = new RawLine();
+            var baseLine = decodeBaseLine(line);
+            RawLine decodeLine = new RawLine() { LineDate = baseLine.LineDate, RawText = baseLine.RawText };
 
             return decodeLine;
         }
@@ -143,7 +157,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     // left as the empty list.
                     measureFiles.TryGetValue("Meter_SlotSlot_" + Slot + "_SN" + SerialNumber + "_FlowTest.log", out measurement);
 
-                    DecodeFile(Slot, SerialNumber, PGNr, data, measurement);
+                    File.WriteAllLines(file.FullName + ".csv", DecodeFile(Slot, SerialNumber, PGNr, data, measurement));
+                    decodedFiles.Add(file.FullName + ".csv");
                 }
             }
         }

@@ -13,6 +13,7 @@ using Jaltelio.Common.Logic.ProductionOrderCore.TestResults;
 using Jaltelio.Common.Logic.SoftwareAccessHelper;
 using Jaltelio.Common.Ui.CordonelPreadjustmentUi;
 using Jaltelio.Common.Utils.Logging;
+using Jaltelio.Common.Hardware.WaterMeter.Genesis.Protocols.StreamingProtocol;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -9,8 +9,8 @@ namespace GenesisToolBox.Tests
 {
     /// <summary>
     /// Drives a form as a user would: sets its controls and calls its own event handlers.
-    /// Message boxes shown meanwhile are closed and their texts collected; a file dialog gets the
-    /// given file name and is confirmed.
+    /// Message boxes shown meanwhile are closed and their texts collected; a file or folder
+    /// dialog gets the given path and is confirmed.
     /// </summary>
     internal static class FormDriver
     {
@@ -56,6 +56,11 @@ namespace GenesisToolBox.Tests
                     {
                         ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(fileDialog)).Text = file;
                         typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(fileDialog, new object[] { null, EventArgs.Empty });
+                    }
+                    else if (dialog.GetType().Name == "DialogForm" && Get<CommonDialog>(dialog, "owner") is FolderBrowserDialog folderDialog)
+                    {
+                        typeof(FolderBrowserDialog).GetField("selectedPath", Any).SetValue(folderDialog, file);
+                        dialog.DialogResult = DialogResult.OK;
                     }
                 }
             };

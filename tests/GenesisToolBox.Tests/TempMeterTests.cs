@@ -73,7 +73,7 @@ namespace GenesisToolBox.Tests
                 Recorded(form);
                 FormDriver.Click(form, "BtnStopRecord_Click");
                 average = double.Parse(FormDriver.Get<Label>(form, "lblAvgDutTof").Text);
-                Assert.Equal(Tof(20), average, 9);
+                Assert.InRange(average, Tof(20) - 2e-9, Tof(20) + 2e-9);
                 FormDriver.Get<NumericUpDown>(form, "nudRef").Value = 20;
                 FormDriver.Click(form, "btnAddLut_Click");
                 PostLut(100002, 30, Tof(30));

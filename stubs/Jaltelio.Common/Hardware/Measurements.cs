@@ -3,10 +3,12 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages.MeasurementRecords;
+using Jaltelio.Common.Hardware.WaterMeter.Genesis.Protocols.StreamingProtocol;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
 using Jaltelio.Common.Metrology.Measurements;
 
@@ -53,7 +55,41 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
 {
     public partial class GenesisMeter
     {
-        public void StartMeasurement() => Device.Measuring = true;
+        private Timer streamer;
+        private double streamTimeS;
+
+        /// <summary>With streaming set up, the device's samples go to the slot's streaming log.</summary>
+        public override void StartMeasurement()
+        {
+            Device.Measuring = true;
+            if (Device.Streaming && streamer == null)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(StreamingLog.PathFor(Slot)));
+                var device = Device;
+                streamer = new Timer(_ => Stream(device), null, 0, 100);
+            }
+        }
+
+        public override void StopMeasurement()
+        {
+            Device.Measuring = false;
+            streamer?.Dispose();
+            streamer = null;
+        }
+
+        public bool GetMeasurementState(int channel) => Device.Measuring;
+
+        private void Stream(SimulatedMeter device)
+        {
+            var now = DateTime.Now;
+            var lines = device.Sample(streamTimeS, 0.1).Select(r => StreamingLog.Format(now, r)).ToList();
+            streamTimeS += 0.1;
+            lines.Add(StreamingLog.Format(now, new FlowRecord { VolumeCm = device.FlowCmPh / 3600 * streamTimeS, TimeS = streamTimeS }));
+            lock (streamLock)
+                File.AppendAllLines(StreamingLog.PathFor(Slot), lines);
+        }
+
+        private static readonly object streamLock = new object();
 
         /// <summary>
         /// The flow of channel 0 (the display) and of the three paths, or of the given channels;
@@ -96,7 +132,8 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
         public void StartRecordData(int maxRecords = 0)
         {
             StopRecordData();
-            sampler = new Timer(_ => Sample(maxRecords), null, 0, 100);
+            var device = Device;
+            sampler = new Timer(_ => Sample(device, maxRecords), null, 0, 100);
         }
 
         public void StopRecordData()
@@ -106,9 +143,8 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
         }
 
         /// <summary>Runs every 100 ms; queues as many samples as the sample rate gives for that time.</summary>
-        private void Sample(int maxRecords)
+        private void Sample(SimulatedMeter device, int maxRecords)
         {
-            var device = Device;
             var rate = RegisterConverter.ByteArrayToValue<ushort>(device.Read(GetConfigRegistersDefinitions().GetRegisterDefinitionByName(Register.Genesisflow.SampleRate)));
             if (!device.Measuring || rate == 0)
                 return;

@@ -40,6 +40,10 @@ namespace Jaltelio.Common.Hardware.WaterMeter.WaterMeterCore
 
         public abstract bool Login();
 
+        public abstract void StartMeasurement();
+
+        public abstract void StopMeasurement();
+
         public abstract void Dispose();
     }
 
@@ -60,6 +64,10 @@ namespace Jaltelio.Common.Hardware.WaterMeter.WaterMeterCore
         public void RemoveMeter(Meter meter) => ListOfMeters.Remove(meter);
 
         public void RemoveAllMeters() => ListOfMeters.Clear();
+
+        public void MetersStartMeasurement() => ListOfMeters.ForEach(m => m.StartMeasurement());
+
+        public void MetersStopMeasurement() => ListOfMeters.ForEach(m => m.StopMeasurement());
 
         /// <summary>Logs in every meter; true when all are logged in.</summary>
         public bool MetersLogin() => ListOfMeters.Select(m => m.IsLoggedOn || m.Login()).ToList().All(ok => ok);
@@ -228,6 +236,10 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
 
         public override void Dispose()
         {
+            if (device != null)
+            {
+                StopMeasurement();
+            }
             loggedOn = false;
             device = null;
         }
