@@ -1,7 +1,6 @@
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore;
 using Jaltelio.Common.Hardware.WaterMeter.WaterMeterCore;
-using Jaltelio.Common.Metrology.Measurements.Interfaces;
 using Jaltelio.Common.Utils.ByteArrayStyle;
 
 namespace Jaltelio.Common.Ui.GenesisToolBox

@@ -59,6 +59,22 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
         };
 
         /// <summary>A radio set to be activated (system state 0xFF) is active (2) from the next session on.</summary>
+        /// <summary>
+        /// The data logger: one record a day, 32 fields in the layout of LoggingContent, with
+        /// pressures in mbar (fields 16, 18 and 24) and times as seconds since 2000 (17 and 19).
+        /// </summary>
+        public List<uint[]> LoggedRecords { get; } = Enumerable.Range(0, 3).Select(day =>
+        {
+            var record = new uint[32];
+            uint midnight = 850000000u + (uint)day * 86400;
+            record[16] = 2800u + (uint)day * 10;
+            record[17] = midnight + 3 * 3600;
+            record[18] = 4100u + (uint)day * 20;
+            record[19] = midnight + 19 * 3600;
+            record[24] = 3500u + (uint)day;
+            return record;
+        }).ToList();
+
         public bool Login()
         {
             lock (sync)
