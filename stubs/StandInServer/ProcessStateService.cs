@@ -35,6 +35,9 @@ namespace StandInServer
             server.Route("GET", "/RegisterWatch/api/GetRegisterHistory", RegisterHistory);
             server.Route("GET", Api + "/TempFlange/GetLut", r => Reply.Ok(Luts().Where(l => (int)l["PcbId"] == int.Parse(r.Query["PcbId"]))));
             server.Route("POST", Api + "/TempFlange/AddLut", AddLut);
+            server.Route("POST", Api + "/TempFlange/SetActive", SetLutActive);
+            server.Route("GET", Api + "/Mapping/GetMappings", r => Reply.Ok(Mappings()));
+            server.Route("POST", Api + "/Mapping/SetMapping", SetMapping);
             server.Route("GET", "/FinalCheck/api/GetMetersizeProgrammingData", r => Reply.Ok(ProgrammingData(r.Query["MeterSize"]) ?? new JObject()));
             server.Route("POST", "/FinalCheck/api/SetMetersizeProgrammingData", SetProgrammingData);
         }
@@ -94,6 +97,40 @@ namespace StandInServer
                 Server.Save(data, "programmingdata.json", sizes);
             }
             return Reply.Ok(true);
+        }
+
+        /// <summary>Switches a LUT row on or off.</summary>
+        private Reply SetLutActive(Request request)
+        {
+            lock (sync)
+            {
+                var luts = Luts();
+                var row = luts.FirstOrDefault(l => (string)l["Id"] == request.Query["Id"]);
+                if (row == null)
+                    return Reply.Error(System.Net.HttpStatusCode.NotFound, new Dictionary<string, string> { { "Id", "No such LUT row." } });
+                row["Active"] = bool.Parse(request.Query["Active"]);
+                Server.Save(data, "luts.json", luts);
+                return Reply.Ok(row);
+            }
+        }
+
+        private List<JObject> Mappings()
+        {
+            lock (sync)
+                return Server.Load<JObject>(data, "mappings.json");
+        }
+
+        /// <summary>Relates a board to a product serial number; a board has one mapping.</summary>
+        private Reply SetMapping(Request request)
+        {
+            lock (sync)
+            {
+                var mappings = Mappings();
+                mappings.RemoveAll(m => (string)m["PcbId"] == (string)request.Body["PcbId"]);
+                mappings.Add(new JObject { ["PcbId"] = request.Body["PcbId"], ["SerialNumber"] = request.Body["SerialNumber"], ["Timestamp"] = DateTime.Now });
+                Server.Save(data, "mappings.json", mappings);
+                return Reply.Ok(true);
+            }
         }
 
         /// <summary>The history of a board, of one register address or, without one, of all.</summary>

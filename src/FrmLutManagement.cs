@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Jaltelio.Common.Logic.SoftwareAccessHelper;
+using Jaltelio.Common.Ui.GenesisToolBox.Infrastructure;
+
+namespace Jaltelio.Common.Ui.GenesisToolBox
+{
+    /// <summary>
+    /// The LUT rows of a PcbId with their Id, Active flag and time; a row's Active flag can be
+    /// switched.
+    /// </summary>
+    public partial class FrmLutManagement : Form
+    {
+        public FrmLutManagement()
+        {
+            InitializeComponent();
+        }
+
+        private void btnLoad_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                dgvLut.DataSource = JsonConvert.DeserializeObject<List<CordonelTempLut>>(LocalWebRequest.GetRequest(
+                    $"{Appsettings.ProcessStateServer}/MeterProcessState/api/TempFlange/GetLut?PcbId={txtPcbId.Text}"));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void btnSwitchActive_Click(object sender, EventArgs e)
+        {
+            if (dgvLut.CurrentRow?.DataBoundItem is CordonelTempLut row)
+            {
+                var post = LocalWebRequest.PostRequestAsync(
+                    $"{Appsettings.ProcessStateServer}/MeterProcessState/api/TempFlange/SetActive?Id={row.Id}&Active={!row.Active}", null);
+                if (post.IsFaulted)
+                {
+                    MessageBox.Show(post.Exception.InnerException.Message);
+                }
+                btnLoad_Click(sender, e);
+            }
+        }
+    }
+}
