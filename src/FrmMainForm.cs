@@ -161,13 +161,6 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             this.Hide();
         }
 
-        private void btnRelatePCbID_Click(object sender, EventArgs e)
-        {
-            FrmResearchMapping objNewForm = new FrmResearchMapping();
-            objNewForm.Show();
-            objNewForm.Closed += Form_Closed;
-            this.Hide();
-        }
 
         private void btnStreamingQuality_Click(object sender, EventArgs e)
         {
@@ -185,13 +178,6 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             this.Hide();
         }
 
-        private void btnCalender_Click(object sender, EventArgs e)
-        {
-            frmCalenderSeconds objNewForm = new frmCalenderSeconds();
-            objNewForm.Show();
-            objNewForm.Closed += Form_Closed;
-            this.Hide();
-        }
 
         private void btnCustomerText_Click(object sender, EventArgs e)
         {
@@ -233,13 +219,6 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             this.Hide();
         }
 
-        private void btnPara_Click(object sender, EventArgs e)
-        {
-            FrmParameterization objNewForm = new FrmParameterization();
-            objNewForm.Show();
-            objNewForm.Closed += Form_Closed;
-            this.Hide();
-        }
 
         private void btnLegacyTestApp_Click(object sender, EventArgs e)
         {
@@ -257,13 +236,6 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             this.Hide();
         }
 
-        private void button1_Click(object sender, EventArgs e)
-        {
-            FrmLog objNewForm = new FrmLog();
-            objNewForm.Show();
-            objNewForm.Closed += Form_Closed;
-            this.Hide();
-        }
 
         private void button2_Click(object sender, EventArgs e)
         {

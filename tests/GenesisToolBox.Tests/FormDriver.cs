@@ -23,6 +23,9 @@ namespace GenesisToolBox.Tests
         public static List<string> Click(object owner, string handler, string file = null, object args = null) =>
             Run(_ => owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { owner, args ?? EventArgs.Empty }), file);
 
+        /// <summary>Runs an action and returns the texts of the message boxes it showed.</summary>
+        public static List<string> Do(Action action) => Run(_ => action());
+
         /// <summary>Keeps the form's messages flowing until the condition holds (30 s at most).</summary>
         public static List<string> WaitFor(Func<bool> condition) => WaitFor(_ => condition());
 

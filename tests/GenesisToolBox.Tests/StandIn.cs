@@ -21,6 +21,7 @@ namespace GenesisToolBox.Tests
             server.Start();
         }
 
-        public virtual void Dispose() => server.Dispose();
+        /// <summary>Stops the server; a test may stop it early to try what happens without it.</summary>
+        public void Dispose() => server.Dispose();
     }
 }
