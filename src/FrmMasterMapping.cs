@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Windows.Forms;
-using Jaltelio.Common.Hardware.Interfaces.Ports.PortCore;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore;
 using Jaltelio.Common.Hardware.WaterMeter.WaterMeterCore;
 using Jaltelio.Common.Logic.SoftwareAccessHelper;
@@ -30,14 +29,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         {
             InitializeComponent();
 
-            foreach (var config in SlotConfig.Load())
-            {
-                cbComSlot.Items.Add(config.Slot);
-            }
-            if (cbComSlot.Items.Count >= 1)
-            {
-                cbComSlot.SelectedItem = cbComSlot.Items[0];
-            }
+            cbComSlot.FillSlots();
             ListMappings();
         }
 

@@ -5,10 +5,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using Jaltelio.Common.Hardware.Interfaces.Ports.PortCore;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisPwd;
 using Jaltelio.Common.Hardware.WaterMeter.WaterMeterCore;
+using Jaltelio.Common.Ui.GenesisToolBox.Infrastructure;
 
 namespace Jaltelio.Common.Ui.GenesisToolBox
 {
@@ -26,14 +26,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         {
             InitializeComponent();
 
-            foreach (var config in SlotConfig.Load())
-            {
-                cbComSlot.Items.Add(config.Slot);
-            }
-            if (cbComSlot.Items.Count >= 1)
-            {
-                cbComSlot.SelectedItem = cbComSlot.Items[0];
-            }
+            cbComSlot.FillSlots();
 
             _items = new BindingList<OfflinePasswordItem>(File.Exists(OfflinePasswords.FilePath)
                 ? JsonConvert.DeserializeObject<List<OfflinePasswordItem>>(File.ReadAllText(OfflinePasswords.FilePath))

@@ -5,11 +5,11 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Jaltelio.Common.Hardware.Interfaces.Ports.PortCore;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers.DataTypes;
 using Jaltelio.Common.Hardware.WaterMeter.WaterMeterCore;
+using Jaltelio.Common.Ui.GenesisToolBox.Infrastructure;
 
 namespace Jaltelio.Common.Ui.GenesisToolBox
 {
@@ -27,14 +27,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         {
             InitializeComponent();
 
-            foreach (var config in SlotConfig.Load())
-            {
-                cbComSlot.Items.Add(config.Slot);
-            }
-            if (cbComSlot.Items.Count >= 1)
-            {
-                cbComSlot.SelectedItem = cbComSlot.Items[0];
-            }
+            cbComSlot.FillSlots();
             dgvItems.DataSource = _items;
         }
 

@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Jaltelio.Common.Hardware.Interfaces.Ports.PortCore;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore;
 using Jaltelio.Common.Hardware.WaterMeter.WaterMeterCore;
+using Jaltelio.Common.Ui.GenesisToolBox.Infrastructure;
 
 namespace Jaltelio.Common.Ui.GenesisToolBox
 {
@@ -20,14 +20,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         {
             InitializeComponent();
 
-            foreach (var config in SlotConfig.Load())
-            {
-                cbComSlot.Items.Add(config.Slot);
-            }
-            if (cbComSlot.Items.Count >= 1)
-            {
-                cbComSlot.SelectedItem = cbComSlot.Items[0];
-            }
+            cbComSlot.FillSlots();
         }
 
         private void btnConnect_Click(object sender, EventArgs e)
