@@ -50,12 +50,10 @@ namespace Jaltelio.Common.Hardware.WaterMeter.WaterMeterCore
     /// <summary>The meters a tool works on together.</summary>
     public class MeterBatch : IDisposable
     {
+        /// <param name="name">Not needed by the stand-in.</param>
         public MeterBatch(string name)
         {
-            Name = name;
         }
-
-        public string Name { get; }
 
         public List<Meter> ListOfMeters { get; } = new List<Meter>();
 
@@ -224,11 +222,13 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
         public Dictionary<RegisterDefinition, byte[]> GetRegistersDic() =>
             Session() ? configuration.Registers.ToDictionary(d => d, d => Device.Read(d)) : new Dictionary<RegisterDefinition, byte[]>();
 
-        public bool StoreAllConfigurations() => Session() && Device.Store();
+        // The simulated device keeps no flash, display or alarm state: storing, display texts and
+        // alarm resets go through whenever the meter has a session.
+        public bool StoreAllConfigurations() => Session();
 
-        public bool SetLcdText(bool restore, byte[] text) => Session() && Device.SetLcdText(restore, text);
+        public bool SetLcdText(bool restore, byte[] text) => Session();
 
-        public bool ResetAlarm(Consts.Alarm alarm) => Session() && Device.ResetAlarm(alarm);
+        public bool ResetAlarm(Consts.Alarm alarm) => Session();
 
         public void WriteLog(string text) => NLogHelper.CreateOrGetLogger($"Slot{Slot}").Info(text);
 

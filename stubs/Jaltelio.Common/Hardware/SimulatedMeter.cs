@@ -20,7 +20,6 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
 
         private readonly object sync = new object();
         private readonly Dictionary<string, byte[]> registers;
-        private readonly HashSet<Consts.Alarm> alarms = new HashSet<Consts.Alarm> { Consts.Alarm.NOT_LOGGED_IN };
 
         private SimulatedMeter(int slot)
         {
@@ -48,7 +47,6 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
 
         private readonly Random noise = new Random();
 
-        public string LcdText { get; private set; } = "";
 
         public List<MeterApplications> Applications { get; } = new List<MeterApplications>
         {
@@ -79,7 +77,6 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
         {
             lock (sync)
             {
-                alarms.Remove(Consts.Alarm.NOT_LOGGED_IN);
                 if (registers["SENSUSRADIO_SystemState"][0] == 0xFF)
                     registers["SENSUSRADIO_SystemState"] = new byte[] { 2 };
             }
@@ -109,8 +106,6 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
             return StatusReturn.STATUS_OK;
         }
 
-        public bool Store() => true;
-
         /// <summary>
         /// One sample of channels 1 to 3 over a 100 mm path: the time of flight falls as the speed
         /// of sound in water rises with the temperature (about 1482 m/s at 20 degrees C).
@@ -139,19 +134,6 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
                     TimeS = timeS,
                 };
             }
-        }
-
-        /// <summary>Shows two display bytes as hex, or restores the normal display.</summary>
-        public bool SetLcdText(bool restore, byte[] text)
-        {
-            LcdText = restore ? "" : string.Concat(text.Select(b => b.ToString("X2")));
-            return true;
-        }
-
-        public bool ResetAlarm(Consts.Alarm alarm)
-        {
-            lock (sync) alarms.Remove(alarm);
-            return true;
         }
     }
 }
