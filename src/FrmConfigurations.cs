@@ -40,7 +40,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 
             // The file must deserialize to an array of SlotConfig. The constructor throws before
             // this line if the file does not exist.
-            var slotConfigList = JsonConvert.DeserializeObject<SlotConfig[]>(new StreamReader(configPath).ReadToEnd());
+            var slotConfigList = JsonConvert.DeserializeObject<SlotConfig[]>(File.ReadAllText(configPath));
             cbComSlot.Items.Clear();
             List<int> slots = new List<int>{};
             foreach (var config in slotConfigList)

@@ -309,8 +309,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             {
                 throw new ApplicationException("Configuration file " + path + " not found ");
             }
-            StreamReader file = new StreamReader(path);
-            SlotConfig[] slots = JsonConvert.DeserializeObject<SlotConfig[]>(file.ReadToEnd());
+            SlotConfig[] slots = JsonConvert.DeserializeObject<SlotConfig[]>(File.ReadAllText(path));
             clbSlots.Items.Clear();
             foreach (SlotConfig item in slots)
             {

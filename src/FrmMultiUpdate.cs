@@ -24,7 +24,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 			if (!File.Exists(confFile))
 				throw new ApplicationException("Configuration file " + confFile + " not found ");
 
-			var portConfigs = JsonConvert.DeserializeObject<SlotConfig[]>(new StreamReader(confFile).ReadToEnd());
+			var portConfigs = JsonConvert.DeserializeObject<SlotConfig[]>(File.ReadAllText(confFile));
 			clbMeters.Items.Clear();
 			List<int> Slots = new List<int>();
 			foreach (var config in portConfigs)

@@ -260,7 +260,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 
             // The first configured slot is preselected. A missing file stops loading the form with
             // an exception.
-            var portConfigContent = new StreamReader(portConfigPath).ReadToEnd();
+            var portConfigContent = File.ReadAllText(portConfigPath);
 
 
             var arConfig = JsonConvert.DeserializeObject<SlotConfig[]>(portConfigContent);

@@ -103,7 +103,7 @@ namespace GenesisToolBox
 
             // Every entry adds one slot number to the list box; a duplicate slot number appears
             // twice.
-            var genVers = JsonConvert.DeserializeObject<SlotConfig[]>(new StreamReader(path).ReadToEnd());
+            var genVers = JsonConvert.DeserializeObject<SlotConfig[]>(File.ReadAllText(path));
 
             cblSlots.Items.Clear();
 
