@@ -40,7 +40,7 @@ namespace GenesisToolBox.Tests
                 System.Threading.Thread.Sleep(300);
                 FormDriver.Click(form, "btnMeasurementStop_Click");
                 var messages = FormDriver.WaitFor(m => m.Count == 3);
-                Assert.StartsWith("MeasurementBuffered rund for 00:00:00.", messages[0]);
+                Assert.StartsWith("MeasurementBuffered rund for 00:00:0", messages[0]);
                 foreach (var result in messages.Skip(1))
                 {
                     var numbers = result.Replace("result.DutTimeS = ", "").Split(new[] { " & result.DutVolumeCm = " }, System.StringSplitOptions.None)

@@ -85,6 +85,7 @@ namespace GenesisToolBox.Tests
         public void FrozenMeter_LoopsOnTheCheckedSlotsUntilStopped()
         {
             File.Delete(StreamingLog.PathFor(1));
+            File.Delete(StreamingLog.PathFor(2));
             using (var form = new FrmFrozenMeter())
             {
                 form.Show();
@@ -100,7 +101,7 @@ namespace GenesisToolBox.Tests
 
                 FormDriver.Click(form, "btnStart_Click");
                 Assert.Equal("Stop", start.Text);
-                System.Threading.Thread.Sleep(500);
+                FormDriver.WaitFor(() => File.Exists(StreamingLog.PathFor(1)) && File.Exists(StreamingLog.PathFor(2)));
                 FormDriver.Click(form, "btnStart_Click");
                 FormDriver.WaitFor(() => start.Text == "Start");
                 Assert.Equal(2, FormDriver.Get<GroupBox>(form, "groupBox2").Controls.OfType<Jaltelio.Common.Ui.GenesisToolBox.Ctls.TextProgressBar>().Count());

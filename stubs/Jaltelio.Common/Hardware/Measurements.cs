@@ -81,12 +81,15 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
 
         private void Stream(SimulatedMeter device)
         {
-            var now = DateTime.Now;
-            var lines = device.Sample(streamTimeS, 0.1).Select(r => StreamingLog.Format(now, r)).ToList();
-            streamTimeS += 0.1;
-            lines.Add(StreamingLog.Format(now, new FlowRecord { VolumeCm = device.FlowCmPh / 3600 * streamTimeS, TimeS = streamTimeS }));
+            // Timer callbacks may overlap; each takes the next 0.1 s in turn.
             lock (streamLock)
+            {
+                var now = DateTime.Now;
+                var lines = device.Sample(streamTimeS, 0.1).Select(r => StreamingLog.Format(now, r)).ToList();
+                streamTimeS += 0.1;
+                lines.Add(StreamingLog.Format(now, new FlowRecord { VolumeCm = device.FlowCmPh / 3600 * streamTimeS, TimeS = streamTimeS }));
                 File.AppendAllLines(StreamingLog.PathFor(Slot), lines);
+            }
         }
 
         private static readonly object streamLock = new object();
@@ -148,12 +151,18 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
             var rate = RegisterConverter.ByteArrayToValue<ushort>(device.Read(GetConfigRegistersDefinitions().GetRegisterDefinitionByName(Register.Genesisflow.SampleRate)));
             if (!device.Measuring || rate == 0)
                 return;
-            for (double due = timeS + 0.1; timeS < due; timeS += 1.0 / rate)
-                foreach (var record in device.Sample(timeS, 1.0 / rate))
-                    CurrentRecords.Enqueue(record);
-            while (maxRecords > 0 && CurrentRecords.Count > maxRecords)
-                CurrentRecords.TryDequeue(out _);
+            // Timer callbacks may overlap; each takes the next 0.1 s in turn.
+            lock (sampleLock)
+            {
+                for (double due = timeS + 0.1; timeS < due; timeS += 1.0 / rate)
+                    foreach (var record in device.Sample(timeS, 1.0 / rate))
+                        CurrentRecords.Enqueue(record);
+                while (maxRecords > 0 && CurrentRecords.Count > maxRecords)
+                    CurrentRecords.TryDequeue(out _);
+            }
         }
+
+        private readonly object sampleLock = new object();
 
         public override void Dispose()
         {
