@@ -72,7 +72,9 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
 
         public override void StopMeasurement()
         {
-            Device.Measuring = false;
+            // A tick already running ends first; later ones write nothing.
+            lock (streamLock)
+                Device.Measuring = false;
             streamer?.Dispose();
             streamer = null;
         }
@@ -84,6 +86,8 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
             // Timer callbacks may overlap; each takes the next 0.1 s in turn.
             lock (streamLock)
             {
+                if (!device.Measuring)
+                    return;
                 var now = DateTime.Now;
                 var lines = device.Sample(streamTimeS, 0.1).Select(r => StreamingLog.Format(now, r)).ToList();
                 streamTimeS += 0.1;
