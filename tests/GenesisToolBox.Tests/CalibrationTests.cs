@@ -66,6 +66,9 @@ namespace GenesisToolBox.Tests
                 Press(form, "tabTemp", "BtnWritetemp");
                 Press(form, "tabTemp", "brnRead");
                 Assert.Equal("0", FormDriver.Get<Label>(form, "lblTof1").Text);
+                // WriteTemp logs out; the second one logs in again.
+                FormDriver.Get<NumericUpDown>(form, "nudTemp").Value = 18.5m;
+                Press(form, "tabTemp", "BtnWritetemp");
 
                 // The Init tab shows the meter's size; Get adds the service's rows to the defaults.
                 FormDriver.Get<TabControl>(form, "multiflancshCalibration").SelectedTab = FormDriver.Get<TabPage>(form, "tabInit");
@@ -79,7 +82,7 @@ namespace GenesisToolBox.Tests
             var meter = Meter(1);
             Assert.Equal(25, RegisterConverter.ByteArrayToValue<ushort>(meter.ReadRegister(Register.Genesisflow.MeterSize)));
             Assert.Equal(15625u, RegisterConverter.ByteArrayToValue<uint>(meter.ReadRegister(Register.Genesisflow.CalFactor2)));
-            Assert.Equal(20 * 4096, RegisterConverter.ByteArrayToValue<int>(meter.ReadRegister(Register.Genesisflow.ToFTempCalibrate)));
+            Assert.Equal(75776, RegisterConverter.ByteArrayToValue<int>(meter.ReadRegister(Register.Genesisflow.ToFTempCalibrate)));
         }
 
         [Fact]

@@ -92,8 +92,8 @@ namespace GenesisToolBox.Tests
                 var slots = FormDriver.Get<CheckedListBox>(form, "clbSlots");
                 slots.SetItemChecked(0, true);
                 slots.SetItemChecked(1, true);
-                FormDriver.Get<TextBox>(form, "txtRegister").Text = "GENESISFLOW_SampleRate=00-0C:WR";
-                FormDriver.Get<TextBox>(form, "txtRegisterLoop").Text = "GENESISFLOW_PulseWidth=05:WR" + Environment.NewLine + "GENESISFLOW_LedMode=02:WO";
+                // The preparation lines here; the loop runs the form's default lines.
+                FormDriver.Get<TextBox>(form, "txtRegister").Text = "GENESISFLOW_PulseWidth=05:WR" + Environment.NewLine + "GENESISFLOW_LedMode=02:WO";
                 FormDriver.Get<NumericUpDown>(form, "nudRep").Value = 1000;
                 FormDriver.Get<NumericUpDown>(form, "nudTesttime").Value = 20;
                 FormDriver.Get<CheckBox>(form, "cbxStreaming").Checked = true;
@@ -104,13 +104,15 @@ namespace GenesisToolBox.Tests
                 FormDriver.WaitFor(() => File.Exists(StreamingLog.PathFor(1)) && File.Exists(StreamingLog.PathFor(2)));
                 FormDriver.Click(form, "btnStart_Click");
                 FormDriver.WaitFor(() => start.Text == "Start");
-                Assert.Equal(2, FormDriver.Get<GroupBox>(form, "groupBox2").Controls.OfType<Jaltelio.Common.Ui.GenesisToolBox.Ctls.TextProgressBar>().Count());
+                var bars = FormDriver.Get<GroupBox>(form, "groupBox2").Controls.OfType<Jaltelio.Common.Ui.GenesisToolBox.Ctls.TextProgressBar>().ToList();
+                Assert.Equal(2, bars.Count);
+                Assert.All(bars, bar => Assert.Contains("Total Errors 0-", bar.CustomText));
             }
             foreach (var slot in new[] { 1, 2 })
             {
                 var meter = new GenesisMeter();
                 meter.SetupFromConfigFile(slot, true);
-                Assert.Equal(new byte[] { 0x0C, 0x00 }, meter.ReadRegister(Register.Genesisflow.SampleRate));
+                Assert.Equal(new byte[] { 0x0A, 0x00, 0x00, 0x00 }, meter.ReadRegister(Register.Genesisflow.SampleRate));
                 Assert.Equal(new byte[] { 0x05 }, meter.ReadRegister(Register.Genesisflow.PulseWidth));
                 Assert.Equal(new byte[] { 0x02 }, meter.ReadRegister(Register.Genesisflow.LedMode));
             }

@@ -47,7 +47,7 @@ namespace GenesisToolBox.Tests
                 Assert.Equal(new[] { 1, 2, 3, 4 }, FormDriver.Get<ComboBox>(form, "cbComSlot").Items.Cast<int>().Take(4));
                 Assert.Equal("Connected to PCB 100001", FormDriver.Get<Label>(form, "lblState").Text);
                 Assert.Equal("Configuration Version: 3.2.0", FormDriver.Get<Label>(form, "lblConfigVersion").Text);
-                Assert.Equal("00-10", Row(form, SampleRate)["RawValue"]);
+                Assert.Equal("00-00-00-10", Row(form, SampleRate)["RawValue"]);
                 Assert.Equal("ReadWrite", Row(form, SampleRate)["Privilege"]);
             }
 
@@ -61,25 +61,29 @@ namespace GenesisToolBox.Tests
         }
 
         [Fact]
-        public void ReadMeter_ThenEditRawValue_WritesTheRegister()
+        public void StoreAll_ThenReadMeterAndEditRawValue_WritesTheRegister()
         {
             using (var form = Connected(1))
             {
                 Assert.True(Meter(1).WriteRegister(SampleRate, 16));
+                Assert.True(Meter(1).WriteRegister("SENSUSRADIO_CustomerText", "Hallo"));
+                // Store All logs out; what follows logs in again.
+                FormDriver.Click(form, "btnStoreAll_Click");
                 FormDriver.Click(form, "lblState_Click");
                 FormDriver.Click(form, "btnRead_Click");
                 Idle(form);
-                Assert.Equal("00-10", Row(form, SampleRate)["RawValue"]);
+                Assert.Equal("00-00-00-10", Row(form, SampleRate)["RawValue"]);
                 Assert.Equal("16", Row(form, SampleRate)["Value"]);
+                Assert.StartsWith("48-61-6C-6C-6F-00", (string)Row(form, "SENSUSRADIO_CustomerText")["RawValue"]);
                 Assert.Equal("No Access", Row(form, "SENSUSRADIO_EncryptionKey")["RawValue"]);
 
                 var grid = FormDriver.Get<DataGridView>(form, "registerGridView");
                 var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == SampleRate);
-                row.Cells["RawValue"].Value = "00-0A";
+                row.Cells["RawValue"].Value = "00-00-00-0A";
                 FormDriver.Click(form, "registerGridView_CellEndEdit", args: new DataGridViewCellEventArgs(grid.Columns["RawValue"].Index, row.Index));
                 Idle(form);
             }
-            Assert.Equal(new byte[] { 0x0A, 0x00 }, Meter(1).ReadRegister(SampleRate));
+            Assert.Equal(new byte[] { 0x0A, 0x00, 0x00, 0x00 }, Meter(1).ReadRegister(SampleRate));
         }
 
         [Fact]
@@ -118,12 +122,12 @@ namespace GenesisToolBox.Tests
             using (var form = Connected(4))
             {
                 FormDriver.Click(form, "btnRegisterToFile_Click", file);
-                Assert.Equal("GQA=", (string)JObject.Parse(File.ReadAllText(file))["RegisterList"][SampleRate]);
+                Assert.Equal("GQAAAA==", (string)JObject.Parse(File.ReadAllText(file))["RegisterList"][SampleRate]);
 
                 Assert.True(Meter(4).WriteRegister(SampleRate, 99));
                 FormDriver.Click(form, "btnFileToRegister_Click", file);
             }
-            Assert.Equal(25, RegisterConverter.ByteArrayToValue<ushort>(Meter(4).ReadRegister(SampleRate)));
+            Assert.Equal(25u, RegisterConverter.ByteArrayToValue<uint>(Meter(4).ReadRegister(SampleRate)));
         }
 
         [Fact]

@@ -61,38 +61,51 @@ namespace GenesisToolBox.Tests
         }
 
         [Fact]
-        public void RecordAndStore_PostsTheAverageTof_ThenTheCheckComparesWithTheThermometer()
+        public void RecordTwiceAndStore_PostsTheAverageTofOfTheBath_ThenTheCheckComparesWithTheThermometer()
         {
             Environment.SetEnvironmentVariable("GMH_TEMPERATURE", "21.5");
-            double average;
-            // The check interpolates in the order the rows were stored: falling times of flight.
-            PostLut(100002, 10, Tof(10));
-            using (var form = Connected(2))
+            try
             {
-                FormDriver.Click(form, "BtnStartRecord_Click");
-                Recorded(form);
-                FormDriver.Click(form, "BtnStopRecord_Click");
-                average = double.Parse(FormDriver.Get<Label>(form, "lblAvgDutTof").Text);
-                Assert.InRange(average, Tof(20) - 2e-9, Tof(20) + 2e-9);
-                FormDriver.Get<NumericUpDown>(form, "nudRef").Value = 20;
-                FormDriver.Click(form, "btnAddLut_Click");
-                PostLut(100002, 30, Tof(30));
-                FormDriver.Click(form, "btnRefreshLut_Click");
-                FormDriver.WaitFor(() => FormDriver.Get<TextBox>(form, "txtLuts").Text.Contains("30.00000000"));
+                double average;
+                PostLut(100002, 10, Tof(10));
+                using (var form = Connected(2))
+                {
+                    FormDriver.Click(form, "BtnStartRecord_Click");
+                    Recorded(form);
+                    FormDriver.Click(form, "BtnStopRecord_Click");
+                    average = double.Parse(FormDriver.Get<Label>(form, "lblAvgDutTof").Text);
+                    Assert.InRange(average, Tof(21.5) - 2e-9, Tof(21.5) + 2e-9);
+                    FormDriver.Get<NumericUpDown>(form, "nudRef").Value = 21.5m;
+                    FormDriver.Click(form, "btnAddLut_Click");
+                    PostLut(100002, 30, Tof(30));
+                    FormDriver.Click(form, "btnRefreshLut_Click");
+                    FormDriver.WaitFor(() => FormDriver.Get<TextBox>(form, "txtLuts").Text.Contains("30.00000000"));
 
-                File.Delete("Check.txt");
-                FormDriver.Get<TextBox>(form, "txtComport").Text = "3";
-                FormDriver.Click(form, "btnCheck_Click");
-                Recorded(form);
-                FormDriver.Click(form, "timer1_Tick");
-                FormDriver.Click(form, "btnCheck_Click");
+                    // A second recording in a cooler bath averages its own records only.
+                    Environment.SetEnvironmentVariable("GMH_TEMPERATURE", "17");
+                    FormDriver.Click(form, "BtnStartRecord_Click");
+                    Recorded(form);
+                    FormDriver.Click(form, "BtnStopRecord_Click");
+                    Assert.InRange(double.Parse(FormDriver.Get<Label>(form, "lblAvgDutTof").Text), Tof(17) - 2e-9, Tof(17) + 2e-9);
+
+                    File.Delete("Check.txt");
+                    FormDriver.Get<TextBox>(form, "txtComport").Text = "3";
+                    FormDriver.Click(form, "btnCheck_Click");
+                    Recorded(form);
+                    FormDriver.Click(form, "timer1_Tick");
+                    FormDriver.Click(form, "btnCheck_Click");
+                }
+                var check = File.ReadAllLines("Check.txt").Single().Split(',');
+                Assert.Equal("100002", check[0]);
+                Assert.InRange(double.Parse(check[1]), 17, 18);
+                Assert.Equal("17", check[2].Trim());
+                var stored = JArray.Parse(File.ReadAllText(Path.Combine(DataDirectory, "luts.json"))).Single(l => (double)l["RefTempC"] == 21.5);
+                Assert.Equal(average, (double)stored["AvgTof"], 12);
             }
-            var check = File.ReadAllLines("Check.txt").Single().Split(',');
-            Assert.Equal("100002", check[0]);
-            Assert.Equal(20, double.Parse(check[1]), 1);
-            Assert.Equal("21.5", check[2].Trim());
-            var stored = JArray.Parse(File.ReadAllText(Path.Combine(DataDirectory, "luts.json"))).Single(l => (double)l["RefTempC"] == 20);
-            Assert.Equal(average, (double)stored["AvgTof"], 12);
+            finally
+            {
+                Environment.SetEnvironmentVariable("GMH_TEMPERATURE", null);
+            }
         }
 
         [Fact]
@@ -169,7 +182,7 @@ namespace GenesisToolBox.Tests
             }
             var meter = new GenesisMeter();
             meter.SetupFromConfigFile(4, true);
-            Assert.Equal(8, RegisterConverter.ByteArrayToValue<ushort>(meter.ReadRegister(Register.Genesisflow.SampleRate)));
+            Assert.Equal(8u, RegisterConverter.ByteArrayToValue<uint>(meter.ReadRegister(Register.Genesisflow.SampleRate)));
             Assert.Equal(88064, RegisterConverter.ByteArrayToValue<int>(meter.ReadRegister(Register.Genesisflow.ToFTempCalibrate)));
         }
     }

@@ -120,9 +120,9 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
         private Timer sampler;
         private double timeS;
 
-        public ZeroFlowGenesisMeter(int slot, int retries, bool enableAutoLogon = true)
+        public ZeroFlowGenesisMeter(int slot, int retries, bool logIn = false)
         {
-            SetupFromConfigFile(slot, false, enableAutoLogon);
+            SetupFromConfigFile(slot, logIn);
         }
 
         public ConcurrentQueue<CalibrationRecord> CurrentRecords { get; } = new ConcurrentQueue<CalibrationRecord>();
@@ -135,10 +135,10 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
             }
         }
 
-        /// <summary>With maxRecords above 0 only the newest that many records are kept.</summary>
+        /// <summary>Starts from an empty queue; with maxRecords above 0 only the newest that many records are kept.</summary>
         public void StartRecordData(int maxRecords = 0)
         {
-            StopRecordData();
+            InitMeasurement();
             var device = Device;
             sampler = new Timer(_ => Sample(device, maxRecords), null, 0, 100);
         }
@@ -152,7 +152,7 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
         /// <summary>Runs every 100 ms; queues as many samples as the sample rate gives for that time.</summary>
         private void Sample(SimulatedMeter device, int maxRecords)
         {
-            var rate = RegisterConverter.ByteArrayToValue<ushort>(device.Read(GetConfigRegistersDefinitions().GetRegisterDefinitionByName(Register.Genesisflow.SampleRate)));
+            var rate = RegisterConverter.ByteArrayToValue<uint>(device.Read(GetConfigRegistersDefinitions().GetRegisterDefinitionByName(Register.Genesisflow.SampleRate)));
             if (!device.Measuring || rate == 0)
                 return;
             // Timer callbacks may overlap; each takes the next 0.1 s in turn.

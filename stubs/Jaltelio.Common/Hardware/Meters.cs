@@ -135,7 +135,6 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
     {
         private readonly GenesisConfigurationReader configuration = new GenesisConfigurationReader(GenesisConfigurationReader.FindConfigurationFile());
         private SimulatedMeter device;
-        private bool autoLogon;
         private bool loggedOn;
 
         public string PcbId { get; private set; }
@@ -157,12 +156,14 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
             device = SimulatedMeter.OnSlot(slot);
             device.Streaming = streaming;
             PcbId = device.PcbId;
-            autoLogon = enableAutoLogon;
             if (logIn)
                 Login();
         }
 
-        public void EnableAutoLogon() => autoLogon = true;
+        /// <summary>Reads and writes log in again as needed, so auto logon is always on.</summary>
+        public void EnableAutoLogon()
+        {
+        }
 
         /// <summary>With offline passwords the board's saved password is needed.</summary>
         public override bool Login()
@@ -246,7 +247,7 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
 
         internal SimulatedMeter Device => device ?? throw new InvalidOperationException("The meter is not set up.");
 
-        /// <summary>Logged on, or logged on now when auto logon is enabled.</summary>
-        private bool Session() => IsLoggedOn || (autoLogon && device != null && Login());
+        /// <summary>Logged on, or logged on again now (after a Logout too).</summary>
+        private bool Session() => IsLoggedOn || (device != null && Login());
     }
 }

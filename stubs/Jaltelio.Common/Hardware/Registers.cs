@@ -220,9 +220,12 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers
             return sized;
         }
 
-        /// <summary>The bytes as hex, most significant first, e.g. "00-00-7D-00" for 32000.</summary>
+        /// <summary>
+        /// The bytes as hex, most significant first, e.g. "00-00-7D-00" for 32000; String and
+        /// ByteArray registers in meter order.
+        /// </summary>
         public static string GetRegisterRawText(RegisterDefinition definition, byte[] value) =>
-            value == null ? "" : BitConverter.ToString(value.Reverse().ToArray());
+            value == null ? "" : BitConverter.ToString(definition.DataType == typeof(string) || definition.DataType == typeof(ByteArray) ? value : value.Reverse().ToArray());
 
         public static string ConvertToText(byte[] value, Type dataType)
         {

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Applications;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages.MeasurementRecords;
@@ -40,8 +41,8 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
 
         public bool Measuring { get; set; }
 
-        /// <summary>The water's temperature; the thermometer stand-in reads GMH_TEMPERATURE.</summary>
-        public double TemperatureDegC { get; set; } = 20;
+        /// <summary>The water's temperature: the bath's GMH_TEMPERATURE (default 20), as the thermometer stand-in reads it.</summary>
+        public double TemperatureDegC => double.TryParse(Environment.GetEnvironmentVariable("GMH_TEMPERATURE"), NumberStyles.Float, CultureInfo.InvariantCulture, out var t) ? t : 20;
 
         public double FlowCmPh { get; set; }
 
