@@ -35,11 +35,13 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         {
             if (dgvLut.CurrentRow?.DataBoundItem is CordonelTempLut row)
             {
+                int status = 0;
+                Exception error = null;
                 var post = LocalWebRequest.PostRequestAsync(
-                    $"{Appsettings.ProcessStateServer}/MeterProcessState/api/TempFlange/SetActive?Id={row.Id}&Active={!row.Active}", null);
-                if (post.IsFaulted)
+                    $"{Appsettings.ProcessStateServer}/MeterProcessState/api/TempFlange/SetActive?Id={row.Id}&Active={!row.Active}", ref status, ref error, 100000, null, null);
+                if (status < 200 || status > 299)
                 {
-                    MessageBox.Show(post.Exception.InnerException.Message);
+                    MessageBox.Show(error?.Message ?? post.Result);
                 }
                 btnLoad_Click(sender, e);
             }

@@ -35,6 +35,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 // The automatic calibration appends its entries without the array's brackets.
                 var text = File.ReadAllText(dialog.FileName).Trim();
                 _entries = JsonConvert.DeserializeObject<List<TempTofCalc>>(text.StartsWith("[") ? text : $"[{text}]") ?? new List<TempTofCalc>();
+                _entries.RemoveAll(entry => entry == null);
                 _pcbId = Path.GetFileName(dialog.FileName).Split('_')[0];
                 lblPcbId.Text = $"PcbId: {_pcbId}";
                 dgvEntries.DataSource = _entries;
@@ -46,9 +47,11 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             int failed = 0;
             foreach (var entry in _entries)
             {
-                var post = LocalWebRequest.PostRequestAsync(
-                    $"{Appsettings.ProcessStateServer}/MeterProcessState/api/TempFlange/AddLut?PcbId={_pcbId}&RefTempC={entry.RefTemp.ToString(CultureInfo.InvariantCulture)}&AvgTof={entry.Tof.ToString(CultureInfo.InvariantCulture)}", null);
-                if (post.IsFaulted)
+                int status = 0;
+                Exception error = null;
+                LocalWebRequest.PostRequestAsync(
+                    $"{Appsettings.ProcessStateServer}/MeterProcessState/api/TempFlange/AddLut?PcbId={_pcbId}&RefTempC={entry.RefTemp.ToString(CultureInfo.InvariantCulture)}&AvgTof={entry.Tof.ToString(CultureInfo.InvariantCulture)}", ref status, ref error, 100000, null, null);
+                if (status < 200 || status > 299)
                 {
                     failed++;
                 }

@@ -429,7 +429,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         /// Fetches the stored LUT for one PcbId and renders it as text. Each required range counts
         /// as covered when any entry's RefTempC lies inside [Min, Max] inclusive. A reading of
         /// exactly 20 covers both 19-20 and 20-22. The fetched list is kept in cordonelTempLut in
-        /// server order; only the display is sorted.
+        /// server order; the display and the check sort it.
         /// </summary>
         private string GetLutsText(string PcbId)
         {
@@ -606,7 +606,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     }
 
                     var avgToF = toF / iCount / 1000;
-                    t = interPol(cordonelTempLut,avgToF);
+                    t = interPol(cordonelTempLut.OrderBy(a => a.RefTempC).ToList(),avgToF);
 
                     CalibrationRecord po = new CalibrationRecord();
                     while (currentGenesis.CurrentRecords.TryDequeue(out po)) ;
@@ -854,6 +854,9 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 this.start = DateTimeOffset.Now;
                 this.automaticCalibration = new AutomaticTemperatureCalibration(this);
                 this.automaticCalibration.StartMessuring();
+                // The reference temperatures come from the bath's pipe; timer3 merges them to the file.
+                Task.Factory.StartNew(RunTemConnection, TaskCreationOptions.LongRunning);
+                this.timer3.Enabled = true;
                 SetEnabled(ProgrammState.RecordRuning);
                 this.startAutomaticBtn.Enabled = false;
                 this.stopAutomaticBtn.Enabled = true;
@@ -869,6 +872,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             try
             {
                 this.automatic = false;
+                this.timer3.Enabled = false;
                 // Queued data is written out before the measuring stops and the meters are
                 // disposed, because the file name reads currentGenesis.PcbId.
                 MergeToAutoFile();
@@ -1181,7 +1185,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 
         /// <summary>
         /// Converts each line of ToFs to a temperature with the LUT for the entered PcbId. Lines
-        /// that do not parse give "NAN". The list is passed to interPol in server order.
+        /// that do not parse give "NAN". The list is passed to interPol sorted by RefTempC.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
@@ -1202,7 +1206,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 double t1 = 0;
                 if (double.TryParse(item, out t1))
                 {
-                    sb.AppendLine(interPol(t, t1).ToString());
+                    sb.AppendLine(interPol(t.OrderBy(a => a.RefTempC).ToList(), t1).ToString());
                 }
                 else
                 {

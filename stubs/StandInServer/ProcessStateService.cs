@@ -33,7 +33,7 @@ namespace StandInServer
         {
             server.Route("POST", Api + "/TestBench/SetCalibrationValues", r => Append("calibrationvalues.json", r.Body));
             server.Route("GET", "/RegisterWatch/api/GetRegisterHistory", RegisterHistory);
-            server.Route("GET", Api + "/TempFlange/GetLut", r => Reply.Ok(Luts().Where(l => (int)l["PcbId"] == int.Parse(r.Query["PcbId"]))));
+            server.Route("GET", Api + "/TempFlange/GetLut", GetLut);
             server.Route("POST", Api + "/TempFlange/AddLut", AddLut);
             server.Route("POST", Api + "/TempFlange/SetActive", SetLutActive);
             server.Route("GET", Api + "/Mapping/GetMappings", r => Reply.Ok(Mappings()));
@@ -57,6 +57,13 @@ namespace StandInServer
         {
             lock (sync)
                 return Server.Load<JObject>(data, "luts.json");
+        }
+
+        /// <summary>The board's active LUT rows; a missing or non-numeric PcbId is refused (400).</summary>
+        private Reply GetLut(Request request)
+        {
+            int pcbId = int.Parse(request.Query["PcbId"]);
+            return Reply.Ok(Luts().Where(l => (int)l["PcbId"] == pcbId && (bool)l["Active"]).ToList());
         }
 
         /// <summary>Adds a LUT row of a board, active from now on.</summary>

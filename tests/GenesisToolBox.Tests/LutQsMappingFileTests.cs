@@ -21,16 +21,22 @@ namespace GenesisToolBox.Tests
         }
 
         [Fact]
-        public void LutUpdate_UploadsTheTempTofFile_AndLutManagementSwitchesARow()
+        public void LutUpdate_UploadsTheTempTofFile_AndLutManagementSwitchesARowOff()
         {
+            // As an automatic run leaves it: a merge with no data adds an empty entry.
             var file = Path.Combine(AppData.Genesis, "100003_2026_12_01_10-00-00.TempTof");
-            File.WriteAllText(file, "{\"RefDate\":\"2026-12-01T10:00:00\",\"RefTemp\":15.5,\"Tof\":6.78E-05},{\"RefDate\":\"2026-12-01T10:01:00\",\"RefTemp\":25.0,\"Tof\":6.73E-05}");
+            File.WriteAllText(file, "{\"RefDate\":\"2026-12-01T10:00:00\",\"RefTemp\":15.5,\"Tof\":6.78E-05},{\"RefDate\":\"2026-12-01T10:01:00\",\"RefTemp\":25.0,\"Tof\":6.73E-05},");
             using (var form = new FrmLutUpdate())
             {
                 FormDriver.Click(form, "btnOpen_Click", file);
                 Assert.Equal("PcbId: 100003", FormDriver.Get<Label>(form, "lblPcbId").Text);
                 Assert.Equal(2, FormDriver.Get<DataGridView>(form, "dgvEntries").Rows.Count);
                 Assert.Equal(new[] { "Uploaded 2 of 2 LUT rows for PcbId 100003" }, FormDriver.Click(form, "btnUpload_Click"));
+
+                var refused = Path.Combine(AppData.Genesis, "meterA_2026_12_01_10-00-00.TempTof");
+                File.Copy(file, refused, true);
+                FormDriver.Click(form, "btnOpen_Click", refused);
+                Assert.Equal(new[] { "Uploaded 0 of 2 LUT rows for PcbId meterA" }, FormDriver.Click(form, "btnUpload_Click"));
             }
             Assert.Equal(new[] { 15.5, 25.0 }, Lut(100003).Select(r => (double)r["RefTempC"]));
 
@@ -43,9 +49,13 @@ namespace GenesisToolBox.Tests
                 Assert.Equal(2, grid.Rows.Count);
                 grid.CurrentCell = grid.Rows[1].Cells[0];
                 FormDriver.Click(form, "btnSwitchActive_Click");
-                Assert.Equal(new[] { true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((CordonelTempLut)r.DataBoundItem).Active));
+                // Only active rows are served.
+                Assert.Equal(new[] { 15.5 }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((CordonelTempLut)r.DataBoundItem).RefTempC));
+
+                ((CordonelTempLut)grid.Rows[0].DataBoundItem).Id = 999;
+                Assert.Contains("No such LUT row.", FormDriver.Click(form, "btnSwitchActive_Click").Single());
             }
-            Assert.False((bool)Lut(100003)[1]["Active"]);
+            Assert.Equal(new[] { 15.5 }, Lut(100003).Select(r => (double)r["RefTempC"]));
         }
 
         [Fact]

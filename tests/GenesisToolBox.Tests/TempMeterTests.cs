@@ -17,11 +17,12 @@ namespace GenesisToolBox.Tests
         // The simulated meter's time of flight over its 100 mm path at a water temperature.
         private static double Tof(double degC) => 0.1 / (1402.7 + 5.04 * degC - 0.058 * degC * degC);
 
-        private static void PostLut(int pcbId, double refTemp, double tof)
+        /// <summary>Stores a LUT row and returns its Id.</summary>
+        private static int PostLut(int pcbId, double refTemp, double tof)
         {
             using (var client = new WebClient())
-                client.UploadString(string.Format(CultureInfo.InvariantCulture,
-                    "http://localhost:52822/MeterProcessState/api/TempFlange/AddLut?PcbId={0}&RefTempC={1}&AvgTof={2}", pcbId, refTemp, tof), "");
+                return (int)JObject.Parse(client.UploadString(string.Format(CultureInfo.InvariantCulture,
+                    "http://localhost:52822/MeterProcessState/api/TempFlange/AddLut?PcbId={0}&RefTempC={1}&AvgTof={2}", pcbId, refTemp, tof), ""))["Id"];
         }
 
         private static FrmTempMeter Connected(int slot)
@@ -67,6 +68,8 @@ namespace GenesisToolBox.Tests
             try
             {
                 double average;
+                // Stored out of order: the check sorts the rows.
+                PostLut(100002, 30, Tof(30));
                 PostLut(100002, 10, Tof(10));
                 using (var form = Connected(2))
                 {
@@ -77,9 +80,8 @@ namespace GenesisToolBox.Tests
                     Assert.InRange(average, Tof(21.5) - 2e-9, Tof(21.5) + 2e-9);
                     FormDriver.Get<NumericUpDown>(form, "nudRef").Value = 21.5m;
                     FormDriver.Click(form, "btnAddLut_Click");
-                    PostLut(100002, 30, Tof(30));
                     FormDriver.Click(form, "btnRefreshLut_Click");
-                    FormDriver.WaitFor(() => FormDriver.Get<TextBox>(form, "txtLuts").Text.Contains("30.00000000"));
+                    FormDriver.WaitFor(() => FormDriver.Get<TextBox>(form, "txtLuts").Text.Contains("21.50000000"));
 
                     // A second recording in a cooler bath averages its own records only.
                     Environment.SetEnvironmentVariable("GMH_TEMPERATURE", "17");
@@ -109,10 +111,13 @@ namespace GenesisToolBox.Tests
         }
 
         [Fact]
-        public void AutomaticCalibration_SavesItsSettings_ReportsEachMeter_AndWritesTheTempTofFile()
+        public void AutomaticCalibration_SavesItsSettings_ReportsEachMeter_AndWritesTheBathsPairsToTheTempTofFile()
         {
+            string file;
+            using (var pipe = new StandInServer.TempPipe(400))
             using (var form = Connected(3))
             {
+                pipe.Start();
                 FormDriver.Get<TextBox>(form, "GMHPort").Text = "5";
                 FormDriver.Get<TextBox>(form, "messurementStepMS").Text = "400";
                 FormDriver.Get<TextBox>(form, "messurementDauerMS").Text = "300";
@@ -122,19 +127,27 @@ namespace GenesisToolBox.Tests
                 FormDriver.Click(form, "StartAutomaticBtn_Clicked");
                 var messages = FormDriver.Get<RichTextBox>(form, "automaticContentBox");
                 FormDriver.WaitFor(() => messages.Text.Contains("Step 1: slot 3, PcbId 100003, average ToF 6.7"));
+                FormDriver.WaitFor(() => FormDriver.Get<System.Collections.Concurrent.ConcurrentQueue<Jaltelio.Common.Ui.CordonelPreadjustmentUi.TempTofCalc>>(form, "listTempTime").Count > 1);
                 FormDriver.Click(form, "StopAutomaticBtn_Clicked");
                 FormDriver.WaitFor(() => messages.Text.Contains("Automatic calibration stopped"));
-                var start = FormDriver.Get<DateTimeOffset>(form, "start");
-                Assert.True(File.Exists("100003_" + start.ToString("yyyy_MM_dd_HH-mm-ss") + ".TempTof"));
+                file = "100003_" + FormDriver.Get<DateTimeOffset>(form, "start").ToString("yyyy_MM_dd_HH-mm-ss") + ".TempTof";
             }
+            var pairs = JArray.Parse("[" + File.ReadAllText(file) + "]");
+            Assert.True(pairs.Count > 1);
+            Assert.All(pairs, p => Assert.Equal(20, (double)p["RefTemp"]));
+            Assert.All(pairs, p => Assert.InRange((double)p["Tof"], Tof(20) - 2e-9, Tof(20) + 2e-9));
         }
 
         [Fact]
         public void CalculateLut_Interpolation_AndTheTestFile()
         {
-            PostLut(100004, 10, Tof(10));
-            PostLut(100004, 20, Tof(20));
+            // Stored while cooling, and a wrong row switched off.
             PostLut(100004, 30, Tof(30));
+            PostLut(100004, 20, Tof(20));
+            PostLut(100004, 10, Tof(10));
+            var wrong = PostLut(100004, 15, Tof(40));
+            using (var client = new WebClient())
+                client.UploadString($"http://localhost:52822/MeterProcessState/api/TempFlange/SetActive?Id={wrong}&Active=False", "");
             var file = Path.Combine(AppData.Genesis, "reference.csv");
             File.WriteAllLines(file, Enumerable.Range(0, 50).Select(i => $"2026-12-01 10:00:{i:00};{(i == 25 ? 25 : 20)};1;{Tof(20)}"));
             using (var form = new FrmTempMeter())
@@ -142,6 +155,7 @@ namespace GenesisToolBox.Tests
                 form.Show();
                 Assert.Equal(new[] { "Slot 1: 50 entries, max deviation past 5, future 4.75" }, FormDriver.Click(form, "button1_Click", file));
 
+                Assert.Contains("answered 400", Assert.Throws<WebException>(() => FormDriver.Click(form, "button2_Click")).Message);
                 FormDriver.Get<TextBox>(form, "txtInterPolPcbId").Text = "100004";
                 FormDriver.Get<TextBox>(form, "txtInterpolTofs").Text = string.Join("\r\n", Tof(15), Tof(25), "x", Tof(50));
                 var temperatures = FormDriver.Click(form, "button2_Click").Single().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
