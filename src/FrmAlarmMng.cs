@@ -50,6 +50,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 }
                 catch (Exception ex)
                 {
+                    _currentGenesis = null;
                     MessageBox.Show(ex.Message);
                 }
             }

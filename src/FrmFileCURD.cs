@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace Jaltelio.Common.Ui.GenesisToolBox
 {
     /// <summary>
-    /// The toolbox's own files in %APPDATA%\Genesis: listed, opened and edited as text, saved or
-    /// deleted.
+    /// The toolbox's own files in %APPDATA%\Genesis: listed, opened and edited as text, created,
+    /// saved or deleted.
     /// </summary>
     public partial class FrmFileCURD : Form
     {
@@ -41,6 +41,19 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             if (SelectedFile != null)
             {
                 File.WriteAllText(SelectedFile, txtContent.Text);
+                return;
+            }
+            // With no file selected, Save creates a file of the name given in the folder.
+            using (var dialog = new SaveFileDialog { InitialDirectory = folder })
+            {
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    var name = Path.GetFileName(dialog.FileName);
+                    Directory.CreateDirectory(folder);
+                    File.WriteAllText(Path.Combine(folder, name), txtContent.Text);
+                    ListFiles();
+                    lbxFiles.SelectedItem = name;
+                }
             }
         }
 

@@ -84,6 +84,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 item.Default = definition?.Default;
                 item.Current = value == null ? "" : RegisterConverter.GetRegisterRawText(definition, value);
                 item.CurrentConverted = value == null ? "" : RegisterConverter.ConvertToText(value, definition.DataType);
+                var should = definition == null ? null : ToBytes(definition, item.RegisterValue);
+                item.ShouldConverted = should == null ? "" : RegisterConverter.ConvertToText(should, definition.DataType);
             }
             _items.ResetBindings();
         }
@@ -101,28 +103,34 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             }
         }
 
-        /// <summary>
-        /// Numbers are checked against the register's Min and Max first; text and byte
-        /// registers take the value as it is.
-        /// </summary>
         private bool Write(RegisterWriteItem item)
         {
             var definition = _currentGenesis.GetConfigRegistersDefinitions().GetRegisterDefinitionByName(item.RegisterName);
-            if (definition == null)
+            var bytes = definition == null ? null : ToBytes(definition, item.RegisterValue);
+            return bytes != null && _currentGenesis.WriteRegister(item.RegisterName, bytes, true, true);
+        }
+
+        /// <summary>
+        /// The bytes a value gives the register, or null when it is refused: numbers are checked
+        /// against the register's Min and Max first; text takes the value as it is, byte
+        /// registers its hex.
+        /// </summary>
+        private static byte[] ToBytes(RegisterDefinition definition, string text)
+        {
+            try
             {
-                return false;
+                if (definition.DataType == typeof(string) || definition.DataType == typeof(ByteArray))
+                {
+                    return RegisterConverter.ValueToByteArray(definition, text);
+                }
+                return decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal value)
+                    && value >= definition.Minimum && value <= definition.Maximum
+                    ? RegisterConverter.ValueToByteArray(definition, value) : null;
             }
-            if (definition.DataType == typeof(string))
+            catch (FormatException)
             {
-                return _currentGenesis.WriteRegister(item.RegisterName, item.RegisterValue, true, true);
+                return null;
             }
-            if (definition.DataType == typeof(ByteArray))
-            {
-                return _currentGenesis.WriteRegister(item.RegisterName, Utils.ByteArrayStyle.ByteStyler.Parse(item.RegisterValue), true, true);
-            }
-            return decimal.TryParse(item.RegisterValue, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal value)
-                && value >= definition.Minimum && value <= definition.Maximum
-                && _currentGenesis.WriteRegister(item.RegisterName, value, true, true);
         }
 
         private void FrmQsTool_FormClosing(object sender, FormClosingEventArgs e)

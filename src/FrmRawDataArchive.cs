@@ -141,7 +141,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             var fileList = directoryInfo.GetFiles("LedRawData_Slot_*", SearchOption.TopDirectoryOnly);
             foreach (var file in fileList)
             {
-                if (file.Name.Contains("_PG"))
+                // The tool's own "<raw file>.csv" output is not read back.
+                if (file.Name.Contains("_PG") && !file.Name.EndsWith(".csv"))
                 {
                     // Expected name shape, split on '_': "LedRawData", "Slot", slot, "SN"+serial,
                     // "PG"+number, ... For "LedRawData_Slot_3_SN123_PG7" this gives slot "3",

@@ -421,6 +421,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                             // Setting the grid source and columns touches controls, which is why
                             // this whole block runs inside Invoke.
                             registerGridView.DataSource = _dataTable.DefaultView;
+                            registerGridView.Visible = true;
 
                             // enable sorting and ordering
                             DataGridViewColumn column = registerGridView?.Columns["isChecked"];

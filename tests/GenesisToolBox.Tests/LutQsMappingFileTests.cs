@@ -59,10 +59,13 @@ namespace GenesisToolBox.Tests
         }
 
         [Fact]
-        public void QsTool_WritesTheListInPrioOrder_AndLeavesAValueOutOfRange()
+        public void QsTool_WritesTheListInPrioOrder_AndLeavesAValueOutOfRangeOrNotHex()
         {
+            var meter = new GenesisMeter();
+            meter.SetupFromConfigFile(4, true);
+            Assert.True(meter.WriteRegister("SENSUSRADIO_EncryptionKey", new byte[] { 1, 2 }));
             var list = Path.Combine(AppData.Genesis, "parameters.csv");
-            File.WriteAllLines(list, new[] { "2;GENESISFLOW_SampleRate;12", "1;METROLOGYASST_PulseResolution;9", "3;SENSUSRADIO_CustomerText;QS" });
+            File.WriteAllLines(list, new[] { "2;GENESISFLOW_SampleRate;12", "1;METROLOGYASST_PulseResolution;9", "3;SENSUSRADIO_CustomerText;QS", "4;SENSUSRADIO_EncryptionKey;zz-not-hex" });
             using (var form = new FrmQsTool())
             {
                 form.Show();
@@ -72,15 +75,17 @@ namespace GenesisToolBox.Tests
                 FormDriver.Click(form, "btnRead_Click");
                 var items = FormDriver.Get<System.ComponentModel.BindingList<RegisterWriteItem>>(form, "_items");
                 Assert.Equal(new[] { "0", "7", "Byte" }, new[] { items[1].Min, items[1].Max, items[1].Type });
+                Assert.Equal(new[] { "12", "", "QS", "" }, items.Select(i => i.ShouldConverted));
 
                 FormDriver.Click(form, "btnWrite_Click");
                 var rows = FormDriver.Get<DataGridView>(form, "dgvItems").Rows;
-                Assert.Equal(new[] { Color.LightGreen, Color.IndianRed, Color.LightGreen }, rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
+                Assert.Equal(new[] { Color.LightGreen, Color.IndianRed, Color.LightGreen, Color.IndianRed }, rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
                 FormDriver.Click(form, "btnRead_Click");
                 Assert.Equal("12", items[0].CurrentConverted);
                 Assert.Equal("QS", items[2].CurrentConverted);
                 Assert.NotEqual("9", items[1].CurrentConverted);
             }
+            Assert.Equal(new byte[] { 1, 2, 0 }, meter.ReadRegister("SENSUSRADIO_EncryptionKey").Take(3));
         }
 
         [Fact]
@@ -102,7 +107,7 @@ namespace GenesisToolBox.Tests
         }
 
         [Fact]
-        public void FileControl_EditsAndDeletesTheToolboxFiles()
+        public void FileControl_CreatesEditsAndDeletesTheToolboxFiles()
         {
             var note = Path.Combine(AppData.Genesis, "note.txt");
             File.WriteAllText(note, "old");
@@ -119,6 +124,11 @@ namespace GenesisToolBox.Tests
                 FormDriver.Click(form, "btnDelete_Click");
                 Assert.False(File.Exists(note));
                 Assert.DoesNotContain("note.txt", files.Items.Cast<string>());
+
+                content.Text = "created";
+                FormDriver.Click(form, "btnSave_Click", note);
+                Assert.Equal("created", File.ReadAllText(note));
+                Assert.Equal("note.txt", files.SelectedItem);
             }
         }
     }

@@ -55,9 +55,9 @@ namespace GenesisToolBox.Tests
         }
 
         [Fact]
-        public void Archive_DecodesEachRawDataLogBesideItsFlowTest()
+        public void Archive_DecodesEachRawDataLogBesideItsFlowTest_InSubfoldersAndAgain()
         {
-            var folder = Path.Combine(AppData.Genesis, "archive");
+            var folder = Path.Combine(AppData.Genesis, "archive", "day1");
             Directory.CreateDirectory(folder);
             File.WriteAllLines(Path.Combine(folder, "Meter_SlotSlot_3_SN123_FlowTest.log"), new[]
             {
@@ -70,8 +70,9 @@ namespace GenesisToolBox.Tests
                 "2026-12-01 10:00:01.0000 0A0B",
                 "2026-12-01 10:00:06.0000 0C0D",
             });
-            using (var form = new FrmRawDataArchive())
-                Assert.Equal(new[] { "Decoded:" + Environment.NewLine + raw + ".csv" }, FormDriver.Click(form, "button1_Click", folder));
+            foreach (var run in new[] { 1, 2 })
+                using (var form = new FrmRawDataArchive())
+                    Assert.Equal(new[] { "Decoded:" + Environment.NewLine + raw + ".csv" }, FormDriver.Click(form, "button1_Click", Path.GetDirectoryName(folder)));
 
             Assert.Equal(new[]
             {

@@ -53,11 +53,16 @@ namespace GenesisToolBox.Tests
 
             File.Delete(Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisPwd.OfflinePasswords.FilePath);
             using (var form = Connected(2, offlinePasswords: true))
+            {
                 Assert.Equal("Not Connected to PcbId:100002", FormDriver.Get<Label>(form, "lblState").Text);
+                Assert.False(FormDriver.Get<DataGridView>(form, "registerGridView").Visible);
 
-            File.WriteAllText(Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisPwd.OfflinePasswords.FilePath, "[{\"PcbID\":\"100002\",\"Password\":\"secret\"}]");
-            using (var form = Connected(2, offlinePasswords: true))
+                File.WriteAllText(Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisPwd.OfflinePasswords.FilePath, "[{\"PcbID\":\"100002\",\"Password\":\"secret\"}]");
+                FormDriver.Click(form, "btnConnect_Click");
+                Idle(form);
                 Assert.Equal("Connected to PCB 100002", FormDriver.Get<Label>(form, "lblState").Text);
+                Assert.True(FormDriver.Get<DataGridView>(form, "registerGridView").Visible);
+            }
         }
 
         [Fact]

@@ -78,6 +78,11 @@ namespace GenesisToolBox.Tests
             {
                 form.Show();
                 Assert.Equal(new[] { "not connected" }, FormDriver.Click(form, "btnRead_Click"));
+                // A slot that SerialConfig.json lacks: the connect fails and keeps no meter.
+                FormDriver.Get<ComboBox>(form, "cbComSlot").Items.Add(9);
+                FormDriver.Get<ComboBox>(form, "cbComSlot").SelectedItem = 9;
+                Assert.Contains("Slot 9 is not in", FormDriver.Click(form, "btnConnect_Click").Single());
+                Assert.Equal(new[] { "not connected" }, FormDriver.Click(form, "btnRead_Click"));
                 FormDriver.Get<ComboBox>(form, "cbComSlot").SelectedItem = 2;
                 FormDriver.Click(form, "btnConnect_Click");
                 var masks = FormDriver.Get<DataGridView>(form, "dgvMasks");

@@ -55,7 +55,7 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.Protocols.StreamingProtoco
         {
             time = line.Length >= 24 ? line.Substring(0, 24) : "";
             var text = line.Length > 25 ? line.Substring(25) : "";
-            var bytes = text.Length > 3 ? ByteStyler.Parse(text.Substring(3)) : new byte[0];
+            var bytes = text.Length > 3 && text.Skip(3).All(c => Uri.IsHexDigit(c) || c == ' ') ? ByteStyler.Parse(text.Substring(3)) : new byte[0];
             if (text.StartsWith("@H") && bytes.Length == 2 + 8 * CalibrationFields.Length)
             {
                 var record = new CalibrationRecord { Channel = bytes[0], Validation = bytes[1] };
