@@ -23,7 +23,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             try
             {
                 dgvLut.DataSource = JsonConvert.DeserializeObject<List<CordonelTempLut>>(LocalWebRequest.GetRequest(
-                    $"{Appsettings.ProcessStateServer}/MeterProcessState/api/TempFlange/GetLut?PcbId={txtPcbId.Text}"));
+                    $"{Appsettings.ProcessStateServer}/MeterProcessState/api/TempFlange/GetLut?PcbId={txtPcbId.Text}&IncludeInactive=true"));
             }
             catch (Exception ex)
             {

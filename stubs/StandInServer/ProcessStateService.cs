@@ -59,11 +59,15 @@ namespace StandInServer
                 return Server.Load<JObject>(data, "luts.json");
         }
 
-        /// <summary>The board's active LUT rows; a missing or non-numeric PcbId is refused (400).</summary>
+        /// <summary>
+        /// The board's active LUT rows, or all of them with IncludeInactive=true; a missing or
+        /// non-numeric PcbId is refused (400).
+        /// </summary>
         private Reply GetLut(Request request)
         {
             int pcbId = int.Parse(request.Query["PcbId"]);
-            return Reply.Ok(Luts().Where(l => (int)l["PcbId"] == pcbId && (bool)l["Active"]).ToList());
+            bool all = request.Query.TryGetValue("IncludeInactive", out var include) && include == "true";
+            return Reply.Ok(Luts().Where(l => (int)l["PcbId"] == pcbId && (all || (bool)l["Active"])).ToList());
         }
 
         /// <summary>Adds a LUT row of a board, active from now on.</summary>

@@ -49,13 +49,18 @@ namespace GenesisToolBox.Tests
                 Assert.Equal(2, grid.Rows.Count);
                 grid.CurrentCell = grid.Rows[1].Cells[0];
                 FormDriver.Click(form, "btnSwitchActive_Click");
-                // Only active rows are served.
-                Assert.Equal(new[] { 15.5 }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((CordonelTempLut)r.DataBoundItem).RefTempC));
+                // The switched-off row stays listed, so it can be switched on again; GetLut
+                // without IncludeInactive serves active rows only.
+                Assert.Equal(new[] { true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((CordonelTempLut)r.DataBoundItem).Active));
+                Assert.Equal(new[] { 15.5 }, Lut(100003).Select(r => (double)r["RefTempC"]));
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                FormDriver.Click(form, "btnSwitchActive_Click");
+                Assert.True(((CordonelTempLut)grid.Rows[1].DataBoundItem).Active);
 
                 ((CordonelTempLut)grid.Rows[0].DataBoundItem).Id = 999;
                 Assert.Contains("No such LUT row.", FormDriver.Click(form, "btnSwitchActive_Click").Single());
             }
-            Assert.Equal(new[] { 15.5 }, Lut(100003).Select(r => (double)r["RefTempC"]));
+            Assert.Equal(new[] { 15.5, 25.0 }, Lut(100003).Select(r => (double)r["RefTempC"]));
         }
 
         [Fact]

@@ -76,6 +76,7 @@ namespace GenesisToolBox.Tests
                     FormDriver.Click(form, "BtnStartRecord_Click");
                     Recorded(form);
                     FormDriver.Click(form, "BtnStopRecord_Click");
+                    Assert.Equal(0u, RegisterConverter.ByteArrayToValue<uint>(FormDriver.Get<ZeroFlowGenesisMeter>(form, "currentGenesis").ReadRegister(Register.Genesisflow.SampleRate)));
                     average = double.Parse(FormDriver.Get<Label>(form, "lblAvgDutTof").Text);
                     Assert.InRange(average, Tof(21.5) - 2e-9, Tof(21.5) + 2e-9);
                     FormDriver.Get<NumericUpDown>(form, "nudRef").Value = 21.5m;
@@ -89,7 +90,10 @@ namespace GenesisToolBox.Tests
                     Recorded(form);
                     FormDriver.Click(form, "BtnStopRecord_Click");
                     Assert.InRange(double.Parse(FormDriver.Get<Label>(form, "lblAvgDutTof").Text), Tof(17) - 2e-9, Tof(17) + 2e-9);
-
+                }
+                // Stop Record has set the sampling off; a new connect sets the idle rate again.
+                using (var form = Connected(2))
+                {
                     File.Delete("Check.txt");
                     FormDriver.Get<TextBox>(form, "txtComport").Text = "3";
                     FormDriver.Click(form, "btnCheck_Click");
