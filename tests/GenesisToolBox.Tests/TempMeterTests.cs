@@ -90,10 +90,8 @@ namespace GenesisToolBox.Tests
                     Recorded(form);
                     FormDriver.Click(form, "BtnStopRecord_Click");
                     Assert.InRange(double.Parse(FormDriver.Get<Label>(form, "lblAvgDutTof").Text), Tof(17) - 2e-9, Tof(17) + 2e-9);
-                }
-                // Stop Record has set the sampling off; a new connect sets the idle rate again.
-                using (var form = Connected(2))
-                {
+
+                    // Stop Record has set the rate back to 0, the meter's own rate: the check still gets records.
                     File.Delete("Check.txt");
                     FormDriver.Get<TextBox>(form, "txtComport").Text = "3";
                     FormDriver.Click(form, "btnCheck_Click");

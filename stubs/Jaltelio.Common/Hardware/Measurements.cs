@@ -149,11 +149,17 @@ namespace Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore
             sampler = null;
         }
 
-        /// <summary>Runs every 100 ms; queues as many samples as the sample rate gives for that time.</summary>
+        /// <summary>
+        /// Runs every 100 ms; queues as many samples as the sample rate gives for that time.
+        /// A rate of 0 is the meter's own rate, the register's Default.
+        /// </summary>
         private void Sample(SimulatedMeter device, int maxRecords)
         {
-            var rate = RegisterConverter.ByteArrayToValue<uint>(device.Read(GetConfigRegistersDefinitions().GetRegisterDefinitionByName(Register.Genesisflow.SampleRate)));
-            if (!device.Measuring || rate == 0)
+            var definition = GetConfigRegistersDefinitions().GetRegisterDefinitionByName(Register.Genesisflow.SampleRate);
+            var rate = RegisterConverter.ByteArrayToValue<uint>(device.Read(definition));
+            if (rate == 0)
+                rate = uint.Parse(definition.Default);
+            if (!device.Measuring)
                 return;
             // Timer callbacks may overlap; each takes the next 0.1 s in turn.
             lock (sampleLock)
