@@ -99,9 +99,17 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             }
             List<Task> MeterLoopList = new List<Task>();
             bool useStream = cbxStreaming.Checked;
-            // Old progress rows are removed so the new rows are placed again from the top.
+            // Old progress rows are removed and disposed so the new rows are placed again from the
+            // top.
+            foreach (Control old in groupBox2.Controls.Cast<Control>().ToList())
+            {
+                old.Dispose();
+            }
             groupBox2.Controls.Clear();
             int errorCount = (int)nudErros.Value;
+            // The loop settings are read here on the UI thread, once for all meters.
+            int repetitions = (int)nudRep.Value;
+            int testtime = (int)nudTesttime.Value;
             foreach (GenesisMeter item in _meterBatch.ListOfMeters)
             {
                 var updateCtls = addProgressLoop(item.Slot, (int)nudRep.Value);
@@ -111,7 +119,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     // Preparation registers are written once, without streaming or a progress bar,
                     // before the repeated loop starts.
                     RunLoop(item, 1, 0, regPrepCom, false);
-                    RunLoop(item, (int)nudRep.Value, (int)nudTesttime.Value, reg, useStream, errorCount, updateCtls);
+                    RunLoop(item, repetitions, testtime, reg, useStream, errorCount, updateCtls);
                 });
                 MeterLoopList.Add(wait);
                 wait.Start();
@@ -173,14 +181,14 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                         _meterBatch.MetersStartMeasurement();
                         // The test time is split with integer division between measuring and
                         // idling. For example, 101 ms gives 50 + 50 ms.
-                        new AutoResetEvent(false).WaitOne(testtime / 2);
+                        Thread.Sleep(testtime / 2);
                         _meterBatch.MetersStopMeasurement();
-                        new AutoResetEvent(false).WaitOne(testtime / 2);
+                        Thread.Sleep(testtime / 2);
                         _currentGenesis.GetMeasurementState(0);
                     }
                     else
                     {
-                        new AutoResetEvent(false).WaitOne(testtime);
+                        Thread.Sleep(testtime);
                     }
                 }
 

@@ -55,7 +55,6 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 			if (openFileDialog.ShowDialog() != DialogResult.OK)
 				return;
 			tbxFilePathCorrupted.Text = openFileDialog.FileName;
-			tbxFilePathCorrupted.Text = (tbxFilePathSource.Text == null ? "" : tbxFilePathSource.Text);
 			foreach (var control in FileMatchControls)
 			{
 				control.SetMainFile(tbxFilePathSource.Text);
@@ -91,7 +90,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 				{
 					bool matchFound = false;
 					string PreLine;
-					if (shouldRemoveLastTab)
+					// A line with no space (a blank line too) has no last column to remove.
+					if (shouldRemoveLastTab && line.Trim().Contains(' '))
 						PreLine = line.Substring(0, line.Trim().LastIndexOf(' '));
 					else
 						PreLine = line;
@@ -112,7 +112,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 					{
 						{
 							string cutLine = line;
-							if (shouldRemoveLastTab)
+							if (shouldRemoveLastTab && line.Trim().Contains(' '))
 								cutLine = line.Substring(0, line.Trim().LastIndexOf(' '));
 
 							// One line can be written to several pattern outputs. It counts as
@@ -141,10 +141,10 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 				int maxFileLength = (int)nudFileLength.Value;
 				foreach (var exactMatch in matches)
 				{
-					// The name is split at the first dot only, and parts are named like
-					// "logP0000000002.txt".
-					string filename = exactMatch.Value.GetMainFile().Split('.')[0];
-					string extension = exactMatch.Value.GetMainFile().Split('.')[1];
+					// The name is split at the extension of the file name, and parts are named like
+					// "logP0000000002.txt"; a name with no extension gives "logP0000000002".
+					string filename = Path.Combine(Path.GetDirectoryName(exactMatch.Value.GetMainFile()), Path.GetFileNameWithoutExtension(exactMatch.Value.GetMainFile()));
+					string extension = Path.GetExtension(exactMatch.Value.GetMainFile());
 					StringBuilder sb = new StringBuilder();
 					var matchResult = exactMatch.Value.getResult();
 					// A limit of 0 means one file per pattern with no split.
@@ -166,7 +166,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 								matchResult.GetRange(maxFileLength * j, matchResult.Count - maxFileLength * j).ForEach(l => sb.AppendLine(l));
 							else
 								matchResult.GetRange(maxFileLength * j, maxFileLength).ForEach(l => sb.AppendLine(l));
-							File.WriteAllText(filename + string.Format("P{0:D10}.{1}", j, extension), sb.ToString());
+							File.WriteAllText(filename + string.Format("P{0:D10}{1}", j, extension), sb.ToString());
 						}
 					}
 				}

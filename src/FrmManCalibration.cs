@@ -68,10 +68,14 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             nudCal1.Maximum = int.MaxValue;
             nudCal2.Maximum = int.MaxValue;
             nudCal3.Maximum = int.MaxValue;
-            // Zero offsets are read as signed Int32, so the minimum must reach int.MinValue.
+            // Zero offsets are read as signed Int32, so the range must reach int.MinValue and
+            // int.MaxValue.
             nudZeroOffset1.Minimum= int.MinValue;
             nudZeroOffset2.Minimum= int.MinValue;
             nudZeroOffset3.Minimum= int.MinValue;
+            nudZeroOffset1.Maximum = int.MaxValue;
+            nudZeroOffset2.Maximum = int.MaxValue;
+            nudZeroOffset3.Maximum = int.MaxValue;
 
         }
         private void BtnConnect_Click(object sender, EventArgs e)
@@ -388,7 +392,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             // Reuses the disconnect handler with a null sender, which is why it must not depend on
             // its arguments.
             BtnDisconnect_Click(null, EventArgs.Empty);
-
+            base.OnFormClosed(e);
         }
 
         #endregion
@@ -575,12 +579,11 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 genMeter.WriteRegister(Register.Genesisflow.ZeroOffset1, nudZeroOffset1.Value);
                 genMeter.WriteRegister(Register.Genesisflow.ZeroOffset2, nudZeroOffset2.Value);
                 genMeter.WriteRegister(Register.Genesisflow.ZeroOffset3, nudZeroOffset3.Value);
-                // The explicit decimal-to-UInt16 conversion drops the fraction and throws
-                // OverflowException above 65535, although nudCal accepts values up to
-                // int.MaxValue.
-                genMeter.WriteRegister(Register.Genesisflow.CalFactor1, (UInt16)nudCal1.Value, true, true);
-                genMeter.WriteRegister(Register.Genesisflow.CalFactor2, (UInt16)nudCal2.Value, true, true);
-                genMeter.WriteRegister(Register.Genesisflow.CalFactor3, (UInt16)nudCal3.Value, true, true);
+                // The factors are 32-bit registers; the explicit decimal-to-UInt32 conversion drops
+                // the fraction, and nudCal accepts values up to int.MaxValue.
+                genMeter.WriteRegister(Register.Genesisflow.CalFactor1, (UInt32)nudCal1.Value, true, true);
+                genMeter.WriteRegister(Register.Genesisflow.CalFactor2, (UInt32)nudCal2.Value, true, true);
+                genMeter.WriteRegister(Register.Genesisflow.CalFactor3, (UInt32)nudCal3.Value, true, true);
                 // StoreCalibration is written after all six offsets and factors, then the session
                 // is closed.
                 genMeter.WriteRegister(Register.Genesisflow.StoreCalibration, 1);
@@ -673,9 +676,13 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         private void btnGet_Click(object sender, EventArgs e)
         {
             dgvInit.Rows.Clear();
+            if (cb_Metersize.SelectedItem == null)
+            {
+                return;
+            }
 
-            // Rows are (register name, current value, raw value). btnSet_Click writes column 1,
-            // the read-only CurrentValue column.
+            // Rows are (register name, current value, raw value). btnSet_Click writes column 2,
+            // the editable RawValue column.
             dgvInit.Rows.Add(Register.Genesisflow.CalFactor1, "15625", "15625");
             dgvInit.Rows.Add(Register.Genesisflow.CalFactor2, "15625", "15625");
             dgvInit.Rows.Add(Register.Genesisflow.CalFactor3, "15625", "15625");
@@ -748,7 +755,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     // Tries int first, then Int64 for values above int.MaxValue, such as
                     // 3000000000 from the service. Text that parses as neither is skipped without
                     // a message.
-                    if (int.TryParse(row.Cells[1].Value.ToString(), out value))
+                    if (int.TryParse(row.Cells[2].Value.ToString(), out value))
                     {
                         // WriteRegister returning false shows one message box per failed row and
                         // continues with the next row.
@@ -758,7 +765,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                         }
 
                     }
-                    else if (Int64.TryParse(row.Cells[1].Value.ToString(), out value2))
+                    else if (Int64.TryParse(row.Cells[2].Value.ToString(), out value2))
                     {
                         if (!genMeter.WriteRegister(row.Cells[0].Value.ToString(), value2))
                         {

@@ -41,7 +41,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             load();
         }
 
-        private void btnWrite_Click(object sender, EventArgs e)
+        private async void btnWrite_Click(object sender, EventArgs e)
         {
             if (cbxDn.SelectedItem is OrderData.MeterSize dn)
             {
@@ -60,9 +60,16 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 }
 
                 // The meter size is sent as the enum's hash code, which for an enum is its
-                // underlying integer value.
-                LocalWebRequest.PostRequestAsync($"{ServiceUrls.GenesisFinalCheckServiceUrl()}/SetMetersizeProgrammingData?ParameterMeterSize={dn.GetHashCode()}",
-                    3000, JsonConvert.SerializeObject(nudList), null);
+                // underlying integer value. The reload waits for the post to finish.
+                try
+                {
+                    await LocalWebRequest.PostRequestAsync($"{ServiceUrls.GenesisFinalCheckServiceUrl()}/SetMetersizeProgrammingData?ParameterMeterSize={dn.GetHashCode()}",
+                        3000, JsonConvert.SerializeObject(nudList), null);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
 
                 load();
             }

@@ -33,6 +33,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 }
                 MessageBox.Show("Decoded:" + Environment.NewLine + string.Join(Environment.NewLine, decodedFiles.Distinct()));
             }
+            folderDlg.Dispose();
         }
 
         private void CheckDir(DirectoryInfo directoryInfo)
@@ -54,7 +55,13 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         private List<string> DecodeFile(string Slot, string SerialNumber, string PGNr, string[] Raw, List<BaseLine> Measuremnt)
         {
             var decoded = new List<string> { "LineNr;Date;Raw;FlowTest" };
-            // Raw.First and Raw.Last throw on an empty file.
+            // Lines too short for a time stamp (a blank line) are left out, and a file with no
+            // other line gives the header alone.
+            Raw = Raw.Where(l => l.Length > 24).ToArray();
+            if (Raw.Length == 0)
+            {
+                return decoded;
+            }
             var test = decodeBaseLine(Raw.First());
 
             var lastTest = decodeBaseLine(Raw.Last());
@@ -81,7 +88,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         {
             DateTime lineTime = new DateTime();
             // The first 24 characters are taken as the timestamp; if they don't parse, LineDate
-            // stays at DateTime.MinValue. A line shorter than 25 characters makes Substring throw.
+            // stays at DateTime.MinValue. A line shorter than 25 characters makes Substring throw,
+            // and decodeBaseLines leaves it out.
             DateTime.TryParse(line.Substring(0, 24), out lineTime);
 
             BaseLine decodeLine = new BaseLine()
@@ -103,9 +111,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 {
                     baseLine.Add(decodeBaseLine(item));
                 }
-                catch (Exception)
+                catch (ArgumentOutOfRangeException)
                 {
-                    throw;
                 }
             }
             return baseLine;

@@ -215,6 +215,10 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 ContinueWith(a =>
                 {
                     SetBusy(false, "");
+                    if (a.IsFaulted)
+                    {
+                        this.Invoke(new Action(() => MessageBox.Show(a.Exception.InnerException.Message)));
+                    }
                 });
             }
         }
@@ -443,11 +447,14 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                                 registerGridView.Sort(column, System.ComponentModel.ListSortDirection.Ascending);
                             }
 
-                            // A new button column is added on every successful connect.
-                            DataGridViewButtonColumn btn = new DataGridViewButtonColumn();
-                            btn.Name = "btnHistory";
-                            btn.DataPropertyName = "btnHistoryText";
-                            registerGridView?.Columns.AddRange(btn);
+                            // The history button column is added on the first successful connect.
+                            if (registerGridView.Columns["btnHistory"] == null)
+                            {
+                                DataGridViewButtonColumn btn = new DataGridViewButtonColumn();
+                                btn.Name = "btnHistory";
+                                btn.DataPropertyName = "btnHistoryText";
+                                registerGridView?.Columns.AddRange(btn);
+                            }
                         }
                         else
                         {
@@ -483,6 +490,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         {
             try
             {
+                _currentGenesis?.DisposeMeter();
                 _meterBatch.RemoveAllMeters();
                 _currentGenesis = new GenesisMeter();
 
@@ -967,11 +975,16 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             {
                 return;
             }
+            // The site's own key comes from the setting RadioEncryptionKey, 16 hex bytes as
+            // "0A-1B-..."; without it no key is written.
+            string key = Infrastructure.Appsettings.RadioEncryptionKey;
+            if (!System.Text.RegularExpressions.Regex.IsMatch(key, "^[0-9A-Fa-f]{2}(-[0-9A-Fa-f]{2}){15}$"))
+            {
+                MessageBox.Show("Set the radio encryption key (RadioEncryptionKey, 16 hex bytes as 0A-1B-...) first.");
+                return;
+            }
             List<byte> b = new List<byte>();
-            b.AddRange(new byte[]{0x00,0x00,0x00,0x00});
-            b.AddRange(new byte[]{0x00,0x00,0x00,0x00});
-            b.AddRange(new byte[]{0x00,0x00,0x00,0x00});
-            b.AddRange(new byte[]{0x00,0x00,0x00,0x00});
+            b.AddRange(key.Split('-').Select(x => Convert.ToByte(x, 16)));
 
             _currentGenesis.ReLogin();
             _ = _currentGenesis.WriteRegister<byte[]>(@"SENSUSRADIO_EncryptionKey", b.ToArray(), true);
@@ -1062,8 +1075,11 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 
         private void button2_Click_1(object sender, EventArgs e)
         {
-            // Unlike the other presets, this one does not log in again first and has no null
-            // check.
+            if (_currentGenesis is null)
+            {
+                return;
+            }
+            // Unlike the other presets, this one does not log in again first.
             _ = this._currentGenesis_WriteRegister(Register.Genesisflow.SealDisplay, new byte[4].Reverse().ToArray(), true, true);
             _ = this._currentGenesis_WriteRegister(Register.Cordonel.Locale, new byte[] { 0x0, 0x0, 0x0, 0xd0}.Reverse().ToArray(), true, true);
             // 00-00-03-E8 reversed gives the value 1000.
@@ -1278,24 +1294,26 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                         {
                             pcbId = _currentGenesis.PcbId,
                             p1Target = (double)0,
-                            p1Value = (double)RegisterConverter.ByteArrayToValue<UInt16>(_currentGenesis.ReadRegister(Register.Genesisflow.CalFactor1)),
+                            p1Value = (double)RegisterConverter.ByteArrayToValue<UInt32>(_currentGenesis.ReadRegister(Register.Genesisflow.CalFactor1)),
                             p2Target = (double)0,
-                            p2Value = (double)RegisterConverter.ByteArrayToValue<UInt16>(_currentGenesis.ReadRegister(Register.Genesisflow.CalFactor2)),
+                            p2Value = (double)RegisterConverter.ByteArrayToValue<UInt32>(_currentGenesis.ReadRegister(Register.Genesisflow.CalFactor2)),
                             p3Target = (double)0,
-                            p3Value = (double)RegisterConverter.ByteArrayToValue<UInt16>(_currentGenesis.ReadRegister(Register.Genesisflow.CalFactor3)),
+                            p3Value = (double)RegisterConverter.ByteArrayToValue<UInt32>(_currentGenesis.ReadRegister(Register.Genesisflow.CalFactor3)),
                             dt = DateTime.UtcNow
                         };
-                        // The post is started and its result discarded, so upload failures never
-                        // reach the user.
+                        // A refused or failed upload is shown to the user.
                         var setCalUrl = $"{Infrastructure.Appsettings.ProcessStateServer}/MeterProcessState/api/TestBench/SetCalibrationValues";
 
                         try
                         {
-                            _ = LocalWebRequest.PostAsJson<JustageResults>(calibResult, setCalUrl);
+                            if (LocalWebRequest.PostAsJson<JustageResults>(calibResult, setCalUrl).HttpStatusCode != HttpStatusCode.OK)
+                            {
+                                MessageBox.Show("Uploading the calibration values failed.");
+                            }
                         }
-                        catch (Exception)
+                        catch (Exception exp)
                         {
-
+                            MessageBox.Show($"{exp}");
                         }
                     }
                 }
@@ -1435,12 +1453,13 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                         Exception expp = new Exception();
                         int statusCode = 0;
                         // The returned task and status are not awaited or checked. Exceptions from
-                        // the reads above are swallowed by the empty catch.
+                        // the reads above are shown.
                         LocalWebRequest.PostRequestAsync($"{ServiceUrls.PostGenesisCalibrationResultUrl()}?PcbId={_currentGenesis.PcbId}", ref statusCode, ref expp, 8000, calResult, null);
                     }
                 }
-                catch (Exception)
+                catch (Exception exp)
                 {
+                    MessageBox.Show($"{exp}");
                 }
                 _currentGenesis.Logout();
             }

@@ -131,6 +131,9 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             nudZeroOffset1.Minimum = int.MinValue;
             nudZeroOffset2.Minimum = int.MinValue;
             nudZeroOffset3.Minimum = int.MinValue;
+            nudZeroOffset1.Maximum = int.MaxValue;
+            nudZeroOffset2.Maximum = int.MaxValue;
+            nudZeroOffset3.Maximum = int.MaxValue;
         }
         private void InitializeContent()
         {
@@ -339,7 +342,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                         }
                         if (!meter.IsLoggedOn)
                         {
-                            SetEnabled(ProgrammState.Start);
+                            InvokeOnUIThread(() => SetEnabled(ProgrammState.Start));
                             return;
                         }
                         this.currentGenesis = meter;
@@ -367,7 +370,13 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                             SetEnabled(ProgrammState.Connected);
                             UpdateConnectedMetersList();
                         }));
-                    });
+                    }).ContinueWith(t => InvokeOnUIThread(() =>
+                    {
+                        // A failure inside the task is shown as the catch below shows its own.
+                        this.txtLuts.Text = "-";
+                        MessageBox.Show(t.Exception.GetBaseException().Message);
+                        SetEnabled(ProgrammState.Start);
+                    }), TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
             catch (Exception ex)
@@ -511,6 +520,10 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 
         private void btnCheck_Click(object sender, EventArgs e)
         {
+            if (currentGenesis == null)
+            {
+                return;
+            }
             if (btnCheck.Text == "Start Check")
             {
                 short port = 0;
@@ -550,9 +563,9 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 foreach (var pair in points)
                 {
 
-                    // The first point whose ToF is at or below x closes the bracket. The point
-                    // before it is the upper neighbour.
-                    if(points[a].AvgTof <= x )
+                    // The first point after points[0] whose ToF is at or below x closes the
+                    // bracket. The point before it is the upper neighbour.
+                    if(points[a].AvgTof <= x && a > 0)
                     {
                         xx1 = points[a-1].AvgTof;
                         yy1 = points[a-1].RefTempC;
@@ -751,6 +764,11 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             while (listTempTime.TryDequeue(out toff))
             {
                 data.Add(toff);
+            }
+            // Nothing new: the file is left as it is.
+            if (data.Count == 0)
+            {
+                return;
             }
 
             // The name uses the start of the run, so all merges of one run go to the same file.
@@ -961,6 +979,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             this.BtnDisconnect_Click(null, EventArgs.Empty);
+            base.OnFormClosed(e);
         }
 
         /// <summary>
@@ -1283,11 +1302,10 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     meter.WriteRegister(Register.Genesisflow.ZeroOffset1, this.nudZeroOffset1.Value, true, false);
                     meter.WriteRegister(Register.Genesisflow.ZeroOffset2, this.nudZeroOffset2.Value, true, false);
                     meter.WriteRegister(Register.Genesisflow.ZeroOffset3, this.nudZeroOffset3.Value, true, false);
-                    // The calibration factors are narrowed to 16 bits, so values above 65535 wrap,
-                    // e.g. 70000 becomes 4464.
-                    meter.WriteRegister(Register.Genesisflow.CalFactor1, (ushort)this.nudCal1.Value);
-                    meter.WriteRegister(Register.Genesisflow.CalFactor2, (ushort)this.nudCal2.Value);
-                    meter.WriteRegister(Register.Genesisflow.CalFactor3, (ushort)this.nudCal3.Value);
+                    // The calibration factors are 32-bit registers, written as uint.
+                    meter.WriteRegister(Register.Genesisflow.CalFactor1, (uint)this.nudCal1.Value);
+                    meter.WriteRegister(Register.Genesisflow.CalFactor2, (uint)this.nudCal2.Value);
+                    meter.WriteRegister(Register.Genesisflow.CalFactor3, (uint)this.nudCal3.Value);
                     // StoreCalibration is written after all values so that the stored set includes
                     // them. Logout follows.
                     meter.WriteRegister(Register.Genesisflow.StoreCalibration, 1, true, false);
@@ -1365,6 +1383,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 if (m is GenesisMeter meter)
                 {
                     meter.GetAllMeasurementResults();
+                    meter.StopMeasurement();
                 }
             }
         }

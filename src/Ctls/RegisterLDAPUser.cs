@@ -77,6 +77,10 @@ namespace Jaltelio.Common.Ui.GenesisToolBox.Ctls
                     {
                         RegisterErrorProvider.SetError(field, kvp.Value);
                     }
+                    else
+                    {
+                        errorLbl.Text += " " + kvp.Value;
+                    }
 
                 }
 
@@ -133,6 +137,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox.Ctls
             errorLbl = new Label();
             RegisterErrorProvider = new ErrorProvider(components);
             submitBtn = new Button();
+            cancelBtn = new Button();
             layout.SuspendLayout();
             ((ISupportInitialize)RegisterErrorProvider).BeginInit();
             SuspendLayout();
@@ -161,13 +166,14 @@ namespace Jaltelio.Common.Ui.GenesisToolBox.Ctls
             layout.Controls.Add(password, 1, 20);
             layout.Controls.Add(confirmPassword, 1, 23);
             layout.Controls.Add(submitBtn, 1, 25);
-            layout.Controls.Add(errorLbl, 1, 26);
+            layout.Controls.Add(cancelBtn, 1, 26);
+            layout.Controls.Add(errorLbl, 1, 27);
             layout.Dock = DockStyle.Fill;
             layout.Font = new Font("Consolas", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             layout.Location = new Point(0, 0);
             layout.Margin = new Padding(0);
             layout.Name = "layout";
-            layout.RowCount = 28;
+            layout.RowCount = 29;
             layout.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
             layout.RowStyles.Add(new RowStyle());
             layout.RowStyles.Add(new RowStyle());
@@ -193,6 +199,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox.Ctls
             layout.RowStyles.Add(new RowStyle());
             layout.RowStyles.Add(new RowStyle());
             layout.RowStyles.Add(new RowStyle(SizeType.Absolute, 10F));
+            layout.RowStyles.Add(new RowStyle());
             layout.RowStyles.Add(new RowStyle());
             layout.RowStyles.Add(new RowStyle());
             layout.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
@@ -422,6 +429,18 @@ namespace Jaltelio.Common.Ui.GenesisToolBox.Ctls
             submitBtn.UseVisualStyleBackColor = true;
             submitBtn.Click += new EventHandler(SubmitBtn_Click);
             // 
+            // cancelBtn
+            // 
+            cancelBtn.AutoSize = true;
+            cancelBtn.Cursor = Cursors.Hand;
+            cancelBtn.Dock = DockStyle.Fill;
+            cancelBtn.Margin = new Padding(3, 0, 0, 0);
+            cancelBtn.Name = "cancelBtn";
+            cancelBtn.TabIndex = 17;
+            cancelBtn.Text = "Cancel";
+            cancelBtn.UseVisualStyleBackColor = true;
+            cancelBtn.Click += new EventHandler(OnCancellationClick);
+            // 
             // RegisterLDAPUser
             // 
             AutoScaleDimensions = new SizeF(6F, 13F);
@@ -457,5 +476,6 @@ namespace Jaltelio.Common.Ui.GenesisToolBox.Ctls
         private ErrorProvider RegisterErrorProvider;
         private Label errorLbl;
         private Button submitBtn;
+        private Button cancelBtn;
     }
 }

@@ -176,7 +176,7 @@ namespace GenesisToolBox
 
 
                    setBussy(false);
-                   this.isConnected = true;
+                   this.isConnected = a.Result;
 
                    stateChanged();
                }));
@@ -245,7 +245,7 @@ namespace GenesisToolBox
                // This continuation runs on a pool thread; setBussy and stateChanged marshal to the
                // UI thread themselves.
                setBussy(false);
-               this.isMeasurementStarted = true;
+               this.isMeasurementStarted = a.Result;
 
                stateChanged();
            });
@@ -255,21 +255,21 @@ namespace GenesisToolBox
 
 
 
-            // TryParse sets currflow to 0 when parsing fails, so the fallback is 0 plus a value
-            // below 0.01; seed 1 gives the same value on every click.
+            // TryParse sets currflow to 0 when parsing fails, so the default 0.23 is set again and
+            // a value below 0.01 added; seed 1 gives the same value on every click.
             double currflow = 0.23;
 
             if (!double.TryParse(this.textBox1.Text, out currflow))
             {
+                currflow = 0.23;
                 Random r = new Random(1);
                 currflow += r.NextDouble()/100;
             }
             double runTime = 0;
             if (startTime.HasValue)
             {
-                // Measured from the Start click, so the value keeps growing after Stop until the
-                // next Start.
-                runTime = (DateTime.Now - startTime.Value).TotalSeconds;
+                // Measured from the Start click to the Stop click, or to now while running.
+                runTime = ((endTime ?? DateTime.Now) - startTime.Value).TotalSeconds;
             }
 
             this.ctlBatch.SetBatchInfos(currflow, runTime,
@@ -304,6 +304,7 @@ namespace GenesisToolBox
 
                    if (!double.TryParse(this.textBox1.Text, out currflow))
                    {
+                       currflow = 0.23;
                        Random r = new Random(1);
                        currflow += r.NextDouble()/100;
                    }
@@ -354,8 +355,8 @@ namespace GenesisToolBox
         private void cblSlots_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             // ItemCheck fires before the new state is applied, so CheckedItems still holds the old
-            // count here.
-            this.isSlotSelect = cblSlots.CheckedItems.Count >= 1;
+            // count here and the item's change is added to it.
+            this.isSlotSelect = cblSlots.CheckedItems.Count + (e.NewValue == CheckState.Checked ? 1 : 0) - (e.CurrentValue == CheckState.Checked ? 1 : 0) >= 1;
 
             stateChanged();
         }
@@ -364,8 +365,8 @@ namespace GenesisToolBox
 
 
         /// <summary>
-        /// Exceptions are only logged; the continuation still runs and adds controlBatch, which is
-        /// null after a failure.
+        /// Exceptions are only logged; the continuation still runs and adds controlBatch, which
+        /// then still holds the form's own batch control.
         /// </summary>
         private void init()
         {
@@ -384,16 +385,16 @@ namespace GenesisToolBox
 
 
 
-        private void conntect()
+        private bool conntect()
         {
             try
             {
 
 
 
-                // Failures are logged and swallowed, so isConnected is set by the caller even when
-                // login fails.
-                mb.MetersLogin();
+                // Failures are logged and give false, so the caller sets isConnected only when
+                // login succeeds.
+                return mb.MetersLogin();
 
 
 
@@ -405,6 +406,7 @@ namespace GenesisToolBox
             catch (Exception ex)
             {
                 Logger.Value.Error(ex, ex.Message);
+                return false;
             }
         }
 
@@ -514,7 +516,7 @@ namespace GenesisToolBox
             }
         }
 
-        private void StartMeasurement()
+        private bool StartMeasurement()
         {
             try
             {
@@ -526,11 +528,12 @@ namespace GenesisToolBox
                 {
                     System.Threading.Thread.Sleep(5000);
                 }
-
+                return true;
             }
             catch (Exception ex)
             {
                 Logger.Value.Error(ex, ex.Message);
+                return false;
             }
         }
         private void StoptMeasurement()
@@ -596,6 +599,7 @@ namespace GenesisToolBox
 
             if (!double.TryParse(this.textBox1.Text, out currflow))
             {
+                currflow = 0.23;
                 Random r = new Random(1);
                 currflow += r.NextDouble()/100;
             }

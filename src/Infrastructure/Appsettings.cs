@@ -67,6 +67,16 @@ namespace Jaltelio.Common.Ui.GenesisToolBox.Infrastructure
         }
 
         /// <summary>
+        /// The site's radio encryption key that Register Store programs, 16 hex bytes as
+        /// "0A-1B-..."; empty until set.
+        /// </summary>
+        public static string RadioEncryptionKey
+        {
+            get => GetValue();
+            set => SetValue(value);
+        }
+
+        /// <summary>
         /// Matches the key ignoring case and adds it with an empty value when absent, so the
         /// indexer below never returns null.
         /// </summary>

@@ -9,7 +9,9 @@ namespace Jaltelio.Common.Ui.GenesisToolBox.Infrastructure {
     /// </summary>
     internal static class ParseExtensions {
         
-        static readonly NumberStyles  any = NumberStyles.Any;
+        // Any but the thousands separator, so "1.5" on a German thread falls through to the US
+        // culture instead of reading as 15.
+        static readonly NumberStyles  any = NumberStyles.Any & ~NumberStyles.AllowThousands;
         static readonly CultureInfo de = new CultureInfo("de-DE");
         
         static readonly CultureInfo us = new CultureInfo("en-US");

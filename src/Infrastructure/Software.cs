@@ -155,11 +155,13 @@ namespace Jaltelio.Common.Ui.GenesisToolBox.Infrastructure
         }
 
         /// <summary>
-        /// Clears any earlier token first, so a failed login leaves the session unauthenticated.
+        /// Clears any earlier token and granted functions first, so a failed login leaves the
+        /// session unauthenticated.
         /// </summary>
         public static bool Login(string username, string password, out Dictionary<string, string> errors)
         {
             bearer = null;
+            softwareFunctions = Array.Empty<SoftwareFunctions>();
             errors = new Dictionary<string, string>();
             var response = LocalWebRequest.PostAsJson<string>(body: new UserLoginModel() { Username = username, Password = password, Assembly = SoftwareVersion.Current.Name, MajorV = SoftwareVersion.Current.MajorV, MinorV = SoftwareVersion.Current.MinorV, BuildV = SoftwareVersion.Current.BuildV },
                                             requestUri: "http://localhost:52822/LaaProductionWeb/API/Login/Local");
@@ -243,8 +245,10 @@ namespace Jaltelio.Common.Ui.GenesisToolBox.Infrastructure
             }
 
             byte[] bytes = System.Text.Encoding.UTF8.GetBytes(plainText);
-            var hash = SHA256.Create().ComputeHash(bytes);
-            return Convert.ToBase64String(hash);
+            using (var sha256 = SHA256.Create())
+            {
+                return Convert.ToBase64String(sha256.ComputeHash(bytes));
+            }
         }
     }
 }

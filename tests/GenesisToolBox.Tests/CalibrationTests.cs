@@ -64,8 +64,10 @@ namespace GenesisToolBox.Tests
             {
                 FormDriver.Get<NumericUpDown>(form, "nudTemp").Value = 20;
                 Press(form, "tabTemp", "BtnWritetemp");
+                Assert.True(Meter(1).WriteRegister(Register.Genesisflow.ZeroOffset1, 500));
                 Press(form, "tabTemp", "brnRead");
                 Assert.Equal("0", FormDriver.Get<Label>(form, "lblTof1").Text);
+                Assert.Equal(500, FormDriver.Get<NumericUpDown>(form, "nudZeroOffset1").Value);
                 // WriteTemp logs out; the second one logs in again.
                 FormDriver.Get<NumericUpDown>(form, "nudTemp").Value = 18.5m;
                 Press(form, "tabTemp", "BtnWritetemp");
@@ -73,15 +75,21 @@ namespace GenesisToolBox.Tests
                 // The Init tab shows the meter's size; Get adds the service's rows to the defaults.
                 FormDriver.Get<TabControl>(form, "multiflancshCalibration").SelectedTab = FormDriver.Get<TabPage>(form, "tabInit");
                 Assert.Equal(OrderData.MeterSize._15, FormDriver.Get<ComboBox>(form, "cb_Metersize").SelectedItem);
+                // With no size chosen Get lists nothing.
+                FormDriver.Get<ComboBox>(form, "cb_Metersize").SelectedItem = null;
+                FormDriver.Click(form, "btnGet_Click");
+                Assert.Equal(0, FormDriver.Get<DataGridView>(form, "dgvInit").Rows.Count);
                 FormDriver.Get<ComboBox>(form, "cb_Metersize").SelectedItem = OrderData.MeterSize._25;
                 FormDriver.Click(form, "btnGet_Click");
                 var rows = FormDriver.Get<DataGridView>(form, "dgvInit").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
                 Assert.Equal("25", rows.Single(r => (string)r.Cells[0].Value == Register.Genesisflow.MeterSize).Cells[1].Value);
+                // Set writes the edited RawValue column.
+                rows.First(r => (string)r.Cells[0].Value == Register.Genesisflow.CalFactor2).Cells[2].Value = "70000";
                 FormDriver.Click(form, "btnSet_Click");
             }
             var meter = Meter(1);
             Assert.Equal(25, RegisterConverter.ByteArrayToValue<ushort>(meter.ReadRegister(Register.Genesisflow.MeterSize)));
-            Assert.Equal(15625u, RegisterConverter.ByteArrayToValue<uint>(meter.ReadRegister(Register.Genesisflow.CalFactor2)));
+            Assert.Equal(70000u, RegisterConverter.ByteArrayToValue<uint>(meter.ReadRegister(Register.Genesisflow.CalFactor2)));
             Assert.Equal(75776, RegisterConverter.ByteArrayToValue<int>(meter.ReadRegister(Register.Genesisflow.ToFTempCalibrate)));
         }
 

@@ -53,6 +53,11 @@ namespace GenesisToolBox.Tests
                 FormDriver.Click(form, "btnStoreCal_Click");
                 Assert.InRange(batch.StoredSeconds, 0.3, 5);
                 Assert.Equal(batch.StoredSeconds / 3600 * 0.5, batch.StoredVolume, 9);
+
+                // No flow entered: the default 0.23 m³/h, plus less than 0.01.
+                FormDriver.Get<TextBox>(form, "textBox1").Text = "";
+                FormDriver.Click(form, "btnStoreCal_Click");
+                Assert.InRange(batch.StoredVolume / batch.StoredSeconds * 3600, 0.23, 0.24);
             }
         }
     }

@@ -35,8 +35,12 @@ namespace GenesisToolBox.Tests
             Software.Logout();
             using (var form = new FrmMainForm())
             {
-                Assert.Single(form.Controls.OfType<RegisterLDAPUser>());
+                var register = form.Controls.OfType<RegisterLDAPUser>().Single();
                 Assert.EndsWith(" 1.0.0", form.Text);
+                // Cancel starts the still pending registration afresh.
+                typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(FormDriver.Get<Button>(register, "cancelBtn"), new object[] { EventArgs.Empty });
+                Assert.NotSame(register, form.Controls.OfType<RegisterLDAPUser>().Single());
             }
 
             RegisterDirectoryUser();

@@ -63,16 +63,24 @@ namespace GenesisToolBox.Tests
             {
                 "2026-12-01 10:00:00.0000 flow 10 l/h",
                 "2026-12-01 10:00:05.0000 flow 20 l/h",
+                "",
             });
             var raw = Path.Combine(folder, "LedRawData_Slot_3_SN123_PG7_led.log");
             File.WriteAllLines(raw, new[]
             {
                 "2026-12-01 10:00:01.0000 0A0B",
                 "2026-12-01 10:00:06.0000 0C0D",
+                "",
             });
+            var empty = Path.Combine(folder, "LedRawData_Slot_4_SN9_PG1_led.log");
+            File.WriteAllText(empty, "");
             foreach (var run in new[] { 1, 2 })
                 using (var form = new FrmRawDataArchive())
-                    Assert.Equal(new[] { "Decoded:" + Environment.NewLine + raw + ".csv" }, FormDriver.Click(form, "button1_Click", Path.GetDirectoryName(folder)));
+                {
+                    var decoded = FormDriver.Click(form, "button1_Click", Path.GetDirectoryName(folder)).Single().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                    Assert.Equal(new[] { "Decoded:", empty + ".csv", raw + ".csv" }.OrderBy(l => l), decoded.OrderBy(l => l));
+                }
+            Assert.Equal(new[] { "LineNr;Date;Raw;FlowTest" }, File.ReadAllLines(empty + ".csv"));
 
             Assert.Equal(new[]
             {

@@ -94,13 +94,29 @@ namespace GenesisToolBox.Tests
         [Fact]
         public void Buttons_ActOnTheConnectedMeter()
         {
-            using (var form = Connected(3))
+            using (var form = new FrmRegisterStore())
             {
-                FormDriver.Click(form, "btnGetPCbID_Click");
-                Assert.Contains("100003", FormDriver.WaitFor(() => FormDriver.Get<Button>(form, "btnConnect").Enabled && FormDriver.Get<GenesisMeter>(form, "_currentGenesis") == null));
+                form.Show();
+                // No meter yet: the preset does nothing.
+                FormDriver.Click(form, "button2_Click_1");
             }
             using (var form = Connected(3))
             {
+                var connected = FormDriver.Get<GenesisMeter>(form, "_currentGenesis");
+                FormDriver.Click(form, "btnGetPCbID_Click");
+                Assert.Contains("100003", FormDriver.WaitFor(() => FormDriver.Get<Button>(form, "btnConnect").Enabled && FormDriver.Get<GenesisMeter>(form, "_currentGenesis") == null));
+                Assert.False(connected.IsLoggedOn);
+            }
+            Assert.True(Meter(3).WriteRegister(Register.Genesisflow.CalFactor1, 70000));
+            using (var form = Connected(3))
+            {
+                // The radio key is the site's setting; without one nothing is written.
+                Jaltelio.Common.Ui.GenesisToolBox.Infrastructure.Appsettings.RadioEncryptionKey = "";
+                Assert.StartsWith("Set the radio encryption key", FormDriver.Click(form, "btnProgram_Click").Single());
+                Jaltelio.Common.Ui.GenesisToolBox.Infrastructure.Appsettings.RadioEncryptionKey = "01-02-03-04-05-06-07-08-09-0A-0B-0C-0D-0E-0F-10";
+                Assert.Empty(FormDriver.Click(form, "btnProgram_Click"));
+                Assert.Equal(Enumerable.Range(1, 16).Select(i => (byte)i), Meter(3).ReadRegister("SENSUSRADIO_EncryptionKey"));
+
                 Assert.Contains("AppId: 0x02 - V: 3.2.17 - CRC: 0x3C4D - AppName: GENESISFLOW", FormDriver.Click(form, "btnReadFwVersions_Click").Single());
 
                 FormDriver.Click(form, "btnSetDefaultPulse_Click");
@@ -116,7 +132,7 @@ namespace GenesisToolBox.Tests
             Assert.Equal(2, RegisterConverter.ByteArrayToValue<byte>(meter.ReadRegister(Register.Sensusradio.SystemState)));
             var posted = JArray.Parse(File.ReadAllText(Path.Combine(DataDirectory, "calibrationvalues.json"))).Single();
             Assert.Equal("100003", (string)posted["pcbId"]);
-            Assert.Equal(10000, (double)posted["p1Value"]);
+            Assert.Equal(70000, (double)posted["p1Value"]);
         }
 
         [Fact]

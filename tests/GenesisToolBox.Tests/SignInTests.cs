@@ -87,9 +87,12 @@ namespace GenesisToolBox.Tests
         [Fact]
         public void Login_WithWrongPassword_FailsAndMarksThePassword()
         {
+            // The failed login leaves none of the earlier user's functions.
+            Assert.True(LoginThroughForm("operator", "operator"));
             Assert.False(LoginThroughForm("admin", "wrong"));
             Assert.False(Software.IsAutenticated);
             Assert.False(Software.IsEnabled(SoftwareFunctions.GENERAL_SETUP));
+            Assert.False(Software.IsEnabled(SoftwareFunctions.GENERAL_PULS_CONFIG));
         }
 
         [Fact]

@@ -59,6 +59,17 @@ namespace GenesisToolBox.Tests
                 FormDriver.Click(form, "BtnDisconnect_Click");
                 Assert.Equal("not connected", FormDriver.Get<ToolStripTextBox>(form, "pcbidTextBox").Text);
             }
+
+            // Without the LUT service the connect says why.
+            Dispose();
+            using (var form = new FrmTempMeter())
+            {
+                form.Show();
+                FormDriver.Get<ToolStripComboBox>(form, "slotsList").SelectedItem = 1;
+                FormDriver.Click(form, "BtnConnect_Click");
+                Assert.NotEmpty(FormDriver.WaitFor(m => m.Count > 0).Single());
+                Assert.Equal("-", FormDriver.Get<TextBox>(form, "txtLuts").Text);
+            }
         }
 
         [Fact]
@@ -132,8 +143,11 @@ namespace GenesisToolBox.Tests
                 FormDriver.WaitFor(() => FormDriver.Get<System.Collections.Concurrent.ConcurrentQueue<Jaltelio.Common.Ui.CordonelPreadjustmentUi.TempTofCalc>>(form, "listTempTime").Count > 1);
                 FormDriver.Click(form, "StopAutomaticBtn_Clicked");
                 FormDriver.WaitFor(() => messages.Text.Contains("Automatic calibration stopped"));
+                // A tick with nothing queued leaves the file as it is.
+                FormDriver.Click(form, "timer3_Tick");
                 file = "100003_" + FormDriver.Get<DateTimeOffset>(form, "start").ToString("yyyy_MM_dd_HH-mm-ss") + ".TempTof";
             }
+            Assert.EndsWith("}", File.ReadAllText(file));
             var pairs = JArray.Parse("[" + File.ReadAllText(file) + "]");
             Assert.True(pairs.Count > 1);
             Assert.All(pairs, p => Assert.Equal(20, (double)p["RefTemp"]));
@@ -156,15 +170,19 @@ namespace GenesisToolBox.Tests
             {
                 form.Show();
                 Assert.Equal(new[] { "Slot 1: 50 entries, max deviation past 5, future 4.75" }, FormDriver.Click(form, "button1_Click", file));
+                // No meter connected: Start Check does nothing.
+                FormDriver.Click(form, "btnCheck_Click");
+                Assert.Equal("Start Check", FormDriver.Get<Button>(form, "btnCheck").Text);
 
                 Assert.Contains("answered 400", Assert.Throws<WebException>(() => FormDriver.Click(form, "button2_Click")).Message);
                 FormDriver.Get<TextBox>(form, "txtInterPolPcbId").Text = "100004";
-                FormDriver.Get<TextBox>(form, "txtInterpolTofs").Text = string.Join("\r\n", Tof(15), Tof(25), "x", Tof(50));
+                FormDriver.Get<TextBox>(form, "txtInterpolTofs").Text = string.Join("\r\n", Tof(15), Tof(25), "x", Tof(50), Tof(10));
                 var temperatures = FormDriver.Click(form, "button2_Click").Single().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
                 Assert.InRange(double.Parse(temperatures[0]), 14.5, 16);
                 Assert.InRange(double.Parse(temperatures[1]), 24.5, 26);
                 Assert.Equal("NAN", temperatures[2]);
                 Assert.Equal("1", temperatures[3]);
+                Assert.Equal(10, double.Parse(temperatures[4]), 9);
 
                 FormDriver.Click(form, "TestBtn_Click");
                 var start = FormDriver.Get<DateTimeOffset>(form, "start");
@@ -184,12 +202,16 @@ namespace GenesisToolBox.Tests
                 FormDriver.Get<NumericUpDown>(form, "nudTemp").Value = 21.5m;
                 FormDriver.Click(form, "BtnWritetemp_Click");
                 FormDriver.Get<NumericUpDown>(form, "nudZeroOffset2").Value = -12;
-                FormDriver.Get<NumericUpDown>(form, "nudCal3").Value = 10123;
+                FormDriver.Get<NumericUpDown>(form, "nudCal3").Value = 70000;
                 FormDriver.Click(form, "button3_Click");
                 FormDriver.Get<NumericUpDown>(form, "nudCal3").Value = 0;
+                var meter4 = new GenesisMeter();
+                meter4.SetupFromConfigFile(4, true);
+                Assert.True(meter4.WriteRegister(Register.Genesisflow.ZeroOffset1, 500));
                 FormDriver.Click(form, "brnRead_Click");
                 Assert.Equal(-12, FormDriver.Get<NumericUpDown>(form, "nudZeroOffset2").Value);
-                Assert.Equal(10123, FormDriver.Get<NumericUpDown>(form, "nudCal3").Value);
+                Assert.Equal(500, FormDriver.Get<NumericUpDown>(form, "nudZeroOffset1").Value);
+                Assert.Equal(70000, FormDriver.Get<NumericUpDown>(form, "nudCal3").Value);
 
                 FormDriver.Click(form, "btnStartM_Click");
                 FormDriver.Click(form, "btnRefeshM_Click");
