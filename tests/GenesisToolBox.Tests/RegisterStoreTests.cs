@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
 using Jaltelio.Common.Ui.GenesisToolBox;
+using Jaltelio.Common.Ui.GenesisToolBox.Infrastructure;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -111,9 +112,9 @@ namespace GenesisToolBox.Tests
             using (var form = Connected(3))
             {
                 // The radio key is the site's setting; without one nothing is written.
-                Jaltelio.Common.Ui.GenesisToolBox.Infrastructure.Appsettings.RadioEncryptionKey = "";
+                Appsettings.RadioEncryptionKey = "";
                 Assert.StartsWith("Set the radio encryption key", FormDriver.Click(form, "btnProgram_Click").Single());
-                Jaltelio.Common.Ui.GenesisToolBox.Infrastructure.Appsettings.RadioEncryptionKey = "01-02-03-04-05-06-07-08-09-0A-0B-0C-0D-0E-0F-10";
+                Appsettings.RadioEncryptionKey = "01-02-03-04-05-06-07-08-09-0A-0B-0C-0D-0E-0F-10";
                 Assert.Empty(FormDriver.Click(form, "btnProgram_Click"));
                 Assert.Equal(Enumerable.Range(1, 16).Select(i => (byte)i), Meter(3).ReadRegister("SENSUSRADIO_EncryptionKey"));
 

@@ -195,6 +195,8 @@ namespace GenesisToolBox.Tests
         [Fact]
         public void ReCalibration_WritesAndReadsTheCalibrationRegisters()
         {
+            var meter = new GenesisMeter();
+            meter.SetupFromConfigFile(4, true);
             using (var form = Connected(4))
             {
                 FormDriver.Get<NumericUpDown>(form, "nudSampleRate").Value = 8;
@@ -205,9 +207,7 @@ namespace GenesisToolBox.Tests
                 FormDriver.Get<NumericUpDown>(form, "nudCal3").Value = 70000;
                 FormDriver.Click(form, "button3_Click");
                 FormDriver.Get<NumericUpDown>(form, "nudCal3").Value = 0;
-                var meter4 = new GenesisMeter();
-                meter4.SetupFromConfigFile(4, true);
-                Assert.True(meter4.WriteRegister(Register.Genesisflow.ZeroOffset1, 500));
+                Assert.True(meter.WriteRegister(Register.Genesisflow.ZeroOffset1, 500));
                 FormDriver.Click(form, "brnRead_Click");
                 Assert.Equal(-12, FormDriver.Get<NumericUpDown>(form, "nudZeroOffset2").Value);
                 Assert.Equal(500, FormDriver.Get<NumericUpDown>(form, "nudZeroOffset1").Value);
@@ -218,8 +218,6 @@ namespace GenesisToolBox.Tests
                 Assert.Equal("0", FormDriver.Get<Label>(form, "lblFlowChnl2").Text);
                 FormDriver.Click(form, "btnStopM_Click");
             }
-            var meter = new GenesisMeter();
-            meter.SetupFromConfigFile(4, true);
             Assert.Equal(8u, RegisterConverter.ByteArrayToValue<uint>(meter.ReadRegister(Register.Genesisflow.SampleRate)));
             Assert.Equal(88064, RegisterConverter.ByteArrayToValue<int>(meter.ReadRegister(Register.Genesisflow.ToFTempCalibrate)));
         }
