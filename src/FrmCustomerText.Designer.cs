@@ -106,7 +106,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             this.Controls.Add(this.cbComSlot);
             this.Name = "FrmCustomerText";
             this.Text = "Customer Text";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmAlarmMng_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmCustomerText_FormClosing);
             this.ResumeLayout(false);
 
         }

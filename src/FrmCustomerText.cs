@@ -99,7 +99,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 MessageBox.Show("not connected");
             }
         }
-        private void FrmAlarmMng_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmCustomerText_FormClosing(object sender, FormClosingEventArgs e)
         {
             _currentGenesis?.Dispose();
             _meterBatch?.Dispose();
