@@ -264,7 +264,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 setActionResult(_currentGenesis.WriteRegister("CUSTOMER_Locale", 0, true, false, 4));
                 setActionResult(_currentGenesis.WriteRegister("GENESISFLOW_DisplayPow10", 253, true, false, 4));
 
-                setActionResult(_currentGenesis.WriteRegister("GENESISFLOW_DisplayUnits", (int)0, true, false, 4));
+                setActionResult(_currentGenesis.WriteRegister("GENESISFLOW_DisplayUnits", 0, true, false, 4));
                 setActionResult(_currentGenesis.WriteRegister("METROLOGYASST_FlowUnits", 1, true, false, 4));
 
                 setActionResult(_currentGenesis.StoreAllConfigurations());

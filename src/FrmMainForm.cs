@@ -20,7 +20,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
 
             // The Options menu shows the current user name instead of a fixed caption.
             // ShowAvailableSoftwareFunctions sets it again after every state change.
-            this.menuItemOptions.Text = $"{Jaltelio.Common.Ui.GenesisToolBox.Infrastructure.Software.UserName}";
+            this.menuItemOptions.Text = $"{Software.UserName}";
             this.Text += $" {SoftwareVersion.Current.VersionString}";
 
             NLogHelper.CreateOrGetLogger("GenesisToolBox").Info($"GenesisToolBox {SoftwareVersion.Current}");
@@ -310,7 +310,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             foreach(Control control in this.Controls) {
                 if(control is GroupBox groupBox) {
                     groupBox.Hide();
-                } else if (control is Jaltelio.Common.Ui.GenesisToolBox.Infrastructure.IIdentityForm)
+                } else if (control is IIdentityForm)
                 {
                     // that is for the login etc.
                     componentsToBeRemoved.Add(control);
@@ -388,7 +388,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
                 }
             }
 
-            menuItemOptions.Text = $"{Jaltelio.Common.Ui.GenesisToolBox.Infrastructure.Software.UserName}";
+            menuItemOptions.Text = $"{Software.UserName}";
         }
 
         /// <summary>
@@ -429,7 +429,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
         /// </summary>
         private void InitializeFormState(Ctls.RegisterLDAPUser registerForm = null) {
             if(registerForm != null) {
-                Jaltelio.Common.Ui.GenesisToolBox.Infrastructure.Software.Initialize();
+                Software.Initialize();
                 
                 this.Controls.Remove(registerForm);
             }
@@ -464,7 +464,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
         private void OnLogoutClick(object sender, EventArgs e) {
             // After logout the whole form state is rebuilt, so buttons and menu items follow the
             // now unauthenticated session.
-            Jaltelio.Common.Ui.GenesisToolBox.Infrastructure.Software.Logout();
+            Software.Logout();
             InitializeFormState();
         }
 

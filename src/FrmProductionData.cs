@@ -94,7 +94,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                             // Parameters missing from the response leave their control at its
                             // current value instead of being reset to zero.
                             if (data.TryGetValue(nud.Name.Substring(3), out value))
-                                nud.Value = (decimal)value;
+                                nud.Value = value;
                         }
                     }
 

@@ -88,7 +88,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         {
             // The combo box is bound to a dictionary, so each item is a KeyValuePair of display
             // key and address bytes.
-            var selItem = (byte[])((KeyValuePair<string, byte[]>)this.cbxRegister.SelectedItem).Value;
+            var selItem = ((KeyValuePair<string, byte[]>)this.cbxRegister.SelectedItem).Value;
             if (selItem == new byte[0])
             {
                 selItem = null;
@@ -130,13 +130,13 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                             if(containedRegisterSel.Key != null)
                             e.Value = containedRegisterSel.Key;
                             else
-                                e.Value = BitConverter.ToString((byte[])v);
+                                e.Value = BitConverter.ToString(v);
                         }
                         else
-                            e.Value = BitConverter.ToString((byte[])v);
+                            e.Value = BitConverter.ToString(v);
                     }
                     else
-                        e.Value = BitConverter.ToString((byte[])v);
+                        e.Value = BitConverter.ToString(v);
                     // Tells the grid the value is already a display string, so it does not try to
                     // convert the byte array itself.
                     e.FormattingApplied = true;

@@ -525,7 +525,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             // nothing selected.
             foreach (DataRow rowItem in _dataTable.Rows)
             {
-                ((DataRow)rowItem)["isChecked"] = false;
+                rowItem["isChecked"] = false;
             }
 
             switch (content)
@@ -533,7 +533,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 case "All":
                     foreach (DataRow rowItem in _dataTable.Rows)
                     {
-                        ((DataRow)rowItem)["isChecked"] = true;
+                        rowItem["isChecked"] = true;
                     }
                     break;
                 case "Ampl. Test":
@@ -541,65 +541,65 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     {
                         // The match is an exact, case-sensitive comparison of the row name with
                         // the preset entry.
-                        if (preSetAmplTest.Any(p => p.Equals(((DataRow)rowItem)["Name"].ToString())))
+                        if (preSetAmplTest.Any(p => p.Equals(rowItem["Name"].ToString())))
                         {
-                            ((DataRow)rowItem)["isChecked"] = true;
+                            rowItem["isChecked"] = true;
                         }
                         else
                         {
-                            ((DataRow)rowItem)["isChecked"] = false;
+                            rowItem["isChecked"] = false;
                         }
                     }
                     break;
                 case "Temp. Calibration":
                     foreach (DataRow rowItem in _dataTable.Rows)
                     {
-                        if (preSetTempCal.Any(p => p.Equals(((DataRow)rowItem)["Name"].ToString())))
+                        if (preSetTempCal.Any(p => p.Equals(rowItem["Name"].ToString())))
                         {
-                            ((DataRow)rowItem)["isChecked"] = true;
+                            rowItem["isChecked"] = true;
                         }
                         else
                         {
-                            ((DataRow)rowItem)["isChecked"] = false;
+                            rowItem["isChecked"] = false;
                         }
                     }
                     break;
                 case "Zero Flow":
                     foreach (DataRow rowItem in _dataTable.Rows)
                     {
-                        if (preSetZeroFlow.Any(p => p.Equals(((DataRow)rowItem)["Name"].ToString())))
+                        if (preSetZeroFlow.Any(p => p.Equals(rowItem["Name"].ToString())))
                         {
-                            ((DataRow)rowItem)["isChecked"] = true;
+                            rowItem["isChecked"] = true;
                         }
                         else
                         {
-                            ((DataRow)rowItem)["isChecked"] = false;
+                            rowItem["isChecked"] = false;
                         }
                     }
                     break;
                 case "Flow Calibration":
                     foreach (DataRow rowItem in _dataTable.Rows)
                     {
-                        if (preSetFlowCalibration.Any(p => p.Equals(((DataRow)rowItem)["Name"].ToString())))
+                        if (preSetFlowCalibration.Any(p => p.Equals(rowItem["Name"].ToString())))
                         {
-                            ((DataRow)rowItem)["isChecked"] = true;
+                            rowItem["isChecked"] = true;
                         }
                         else
                         {
-                            ((DataRow)rowItem)["isChecked"] = false;
+                            rowItem["isChecked"] = false;
                         }
                     }
                     break;
                 case "All Meteorological":
                     foreach (DataRow rowItem in _dataTable.Rows)
                     {
-                        if (preSetAllMeteorological.Any(p => p.Equals(((DataRow)rowItem)["Name"].ToString())))
+                        if (preSetAllMeteorological.Any(p => p.Equals(rowItem["Name"].ToString())))
                         {
-                            ((DataRow)rowItem)["isChecked"] = true;
+                            rowItem["isChecked"] = true;
                         }
                         else
                         {
-                            ((DataRow)rowItem)["isChecked"] = false;
+                            rowItem["isChecked"] = false;
                         }
                     }
                     break;
@@ -607,7 +607,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 case "None":
                     foreach (DataRow rowItem in _dataTable.Rows)
                     {
-                        ((DataRow)rowItem)["isChecked"] = false;
+                        rowItem["isChecked"] = false;
                     }
                     break;
             }
@@ -635,7 +635,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 {
                     // Rows are counted in a separate pass so the progress text can show "n of
                     // total" from the first register.
-                    if (rowItem is DataRow && (bool)((DataRow)rowItem)["isChecked"] == true)
+                    if (rowItem is DataRow && (bool)rowItem["isChecked"] == true)
                     {
                         total++;
                     }
@@ -644,10 +644,10 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 int current = 0;
                 foreach (DataRow rowItem in _dataTable.Rows)
                 {
-                    if (rowItem is DataRow && (bool)((DataRow)rowItem)["isChecked"] == true)
+                    if (rowItem is DataRow && (bool)rowItem["isChecked"] == true)
                     {
 
-                        string regdef = ((DataRow)rowItem)["Name"].ToString();
+                        string regdef = rowItem["Name"].ToString();
                         RegisterDefinition regDef = _currentGenesis.GetConfigRegistersDefinitions().GetRegisterDefinitionByName(regdef);
                         // The progress is reported as current + 1 because current counts the rows
                         // already finished. With 3 rows selected the labels read 1/3, 2/3, 3/3.
@@ -669,7 +669,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                                     // editing.
                                     regData.RegisterList[regdef] = value;
 
-                                    ((DataRow)rowItem)["RawValue"] = $"{RegisterConverter.GetRegisterRawText(regDef, value)}";
+                                    rowItem["RawValue"] = $"{RegisterConverter.GetRegisterRawText(regDef, value)}";
                                     // BitConverter.ToString gives dash-separated hex, as "0A-1B".
                                     // This is the same format the grid editor parses and the
                                     // format CompareFile checks against the file.
@@ -677,28 +677,28 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                                     try
                                     {
                                         string x1 = RegisterConverter.ConvertToText(value, regDef.DataType);
-                                        ((DataRow)rowItem)["Value"] = x1;
+                                        rowItem["Value"] = x1;
                                     }
                                     catch (Exception)
                                     {
-                                        ((DataRow)rowItem)["Value"] = $"not converted";
+                                        rowItem["Value"] = $"not converted";
                                     }
                                 }
                                 catch (Exception)
                                 {
-                                    ((DataRow)rowItem)["Value"] = "error";
+                                    rowItem["Value"] = "error";
                                 }
                             }
                             else
                             {
-                                ((DataRow)rowItem)["RawValue"] = "No Access";
-                                ((DataRow)rowItem)["Value"] = "";
+                                rowItem["RawValue"] = "No Access";
+                                rowItem["Value"] = "";
                             }
                         }
                         else
                         {
-                            ((DataRow)rowItem)["RawValue"] = "No Access";
-                            ((DataRow)rowItem)["Value"] = "";
+                            rowItem["RawValue"] = "No Access";
+                            rowItem["Value"] = "";
                         }
                         current++;
                     }
@@ -732,7 +732,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 if (rowItem is System.Data.DataRow)
                 {
                     SetProgress($"Read file", regsInFile.keyValues.Count, finishedLoadCount);
-                    string regdef = ((DataRow)rowItem)["Name"].ToString();
+                    string regdef = rowItem["Name"].ToString();
                     MeterRegisters regs = _currentGenesis.GetConfigRegistersDefinitions();
                     RegisterDefinition regDef = regs.GetRegisterDefinitionByName(regdef);
                     // File entries are matched to meter registers by register name. The first
@@ -740,13 +740,13 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     regDefValue rDef = regsInFile.keyValues.FirstOrDefault(f => f.def.RegisterName.Equals(regDef.RegisterName));
                     if (rDef != null)
                     {
-                        ((DataRow)rowItem)["RawValueFile"] = rDef.value;
+                        rowItem["RawValueFile"] = rDef.value;
 
                         if (regDef.RegisterDetail.Privilege.Lvl8 == Access.Read || regDef.RegisterDetail.Privilege.Lvl8 == Access.ReadWrite)
                         {
                             byte[] value = _currentGenesis.ReadRegister(regdef);
 
-                            ((DataRow)rowItem)["RawValue"] = $"{RegisterConverter.GetRegisterRawText(regDef, value)}";
+                            rowItem["RawValue"] = $"{RegisterConverter.GetRegisterRawText(regDef, value)}";
                             // This appends to _regsToStore, which comes from the last
                             // ReadRegisters call. It must have been called before this method
                             // runs.
@@ -754,11 +754,11 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                             try
                             {
                                 string x1 = RegisterConverter.ConvertToText(value, regDef.DataType);
-                                ((DataRow)rowItem)["Value"] = x1;
+                                rowItem["Value"] = x1;
                             }
                             catch (Exception)
                             {
-                                ((DataRow)rowItem)["Value"] = $"not converted";
+                                rowItem["Value"] = $"not converted";
                             }
 
 
@@ -799,14 +799,14 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                         }
                         else
                         {
-                            ((DataRow)rowItem)["RawValue"] = "No Access";
-                            ((DataRow)rowItem)["Value"] = "";
+                            rowItem["RawValue"] = "No Access";
+                            rowItem["Value"] = "";
                         }
                         finishedLoadCount++;
                     }
                     else
                     {
-                        ((DataRow)rowItem)["RawValueFile"] = "Not in FileConfig";
+                        rowItem["RawValueFile"] = "Not in FileConfig";
                     }
                 }
             }
@@ -824,16 +824,16 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 {
                     SetProgress($"Compare file", regsInFile.keyValues.Count, finishedLoadCount);
                     // This reads a "regDef" column, which the constructor never creates.
-                    RegisterDefinition regDef = (RegisterDefinition)((DataRow)rowItem)["regDef"];
+                    RegisterDefinition regDef = (RegisterDefinition)rowItem["regDef"];
 
                     regDefValue rDef = regsInFile.keyValues.FirstOrDefault(f => f.def.RegisterName.Equals(regDef.RegisterName));
                     if (rDef != null)
                     {
-                        ((DataRow)rowItem)["RawValueFile"] = rDef.value;
+                        rowItem["RawValueFile"] = rDef.value;
                     }
                     else
                     {
-                        ((DataRow)rowItem)["RawValueFile"] = "Not in FileConfig";
+                        rowItem["RawValueFile"] = "Not in FileConfig";
                     }
                     finishedLoadCount++;
                 }
@@ -1042,7 +1042,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             // depends on WriteRegister, not on this method.
             _ = this._currentGenesis_WriteRegister(Register.Genesisflow.LowFlowMaxPeriod, 0x3C0000, true, true);
 
-            _currentGenesis.ResetAlarm(Jaltelio.Common.Hardware.WaterMeter.Genesis.GenesisCore.Consts.Alarm.NOT_LOGGED_IN);
+            _currentGenesis.ResetAlarm(Consts.Alarm.NOT_LOGGED_IN);
             // SealDisplay is cleared first, so the following display-related writes are accepted.
             _ = this._currentGenesis_WriteRegister(Register.Genesisflow.SealDisplay, new byte[4].Reverse().ToArray(), true, true);
             _ = _currentGenesis.WriteRegister(Register.Genesisflow.SampleRate, (byte)10, true, true);
@@ -1290,15 +1290,15 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     if (_currentGenesis.IsLoggedOn)
                     {
 
-                        var calibResult = new Logic.ProductionOrderCore.TestResults.JustageResults()
+                        var calibResult = new JustageResults()
                         {
                             pcbId = _currentGenesis.PcbId,
-                            p1Target = (double)0,
-                            p1Value = (double)RegisterConverter.ByteArrayToValue<UInt32>(_currentGenesis.ReadRegister(Register.Genesisflow.CalFactor1)),
-                            p2Target = (double)0,
-                            p2Value = (double)RegisterConverter.ByteArrayToValue<UInt32>(_currentGenesis.ReadRegister(Register.Genesisflow.CalFactor2)),
-                            p3Target = (double)0,
-                            p3Value = (double)RegisterConverter.ByteArrayToValue<UInt32>(_currentGenesis.ReadRegister(Register.Genesisflow.CalFactor3)),
+                            p1Target = 0,
+                            p1Value = RegisterConverter.ByteArrayToValue<UInt32>(_currentGenesis.ReadRegister(Register.Genesisflow.CalFactor1)),
+                            p2Target = 0,
+                            p2Value = RegisterConverter.ByteArrayToValue<UInt32>(_currentGenesis.ReadRegister(Register.Genesisflow.CalFactor2)),
+                            p3Target = 0,
+                            p3Value = RegisterConverter.ByteArrayToValue<UInt32>(_currentGenesis.ReadRegister(Register.Genesisflow.CalFactor3)),
                             dt = DateTime.UtcNow
                         };
                         // A refused or failed upload is shown to the user.
