@@ -26,11 +26,9 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 
 			var portConfigs = JsonConvert.DeserializeObject<SlotConfig[]>(File.ReadAllText(confFile));
 			clbMeters.Items.Clear();
-			List<int> Slots = new List<int>();
 			foreach (var config in portConfigs)
 			{
 				clbMeters.Items.Add(config.Slot);
-				Slots.Add(config.Slot);
 			}
 		}
 
@@ -48,11 +46,11 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 						 select item;
 
 			int rep = (int)nudRep.Value;
-			foreach (var itemick in checks)
+			foreach (var checkedItem in checks)
 			{
-				if (itemick is int)
+				if (checkedItem is int)
 				{
-					var slot = (int)itemick;
+					var slot = (int)checkedItem;
 					RunTest(slot, rep, txtUpBin.Text, txtUpInfo.Text, txtDownBin.Text, txtDownInfo.Text);
 				}
 			}

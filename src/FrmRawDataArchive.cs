@@ -62,10 +62,6 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             {
                 return decoded;
             }
-            var test = decodeBaseLine(Raw.First());
-
-            var lastTest = decodeBaseLine(Raw.Last());
-
             foreach (var line in Raw)
             {
                 var rawLine = decodeRawLine(line);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
-using System.Text;
 using System.Windows.Forms;
 
 namespace Jaltelio.Common.Ui.GenesisToolBox
@@ -10,7 +9,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
     [SuppressMessage("ReSharper", "InconsistentNaming")]
     public class TextFileMatchControl : UserControl
     {
-        private List<string> sbAlternative;
+        private List<string> matchedLines;
         private IContainer components;
         private GroupBox groupBox1;
         private CheckBox checkBox1;
@@ -22,8 +21,6 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         private Label label2;
         private TextBox txtFilter;
         public int Ident = -1;
-
-        private StringBuilder sb = new StringBuilder();
 
         public TextFileMatchControl(int ident)
         {
@@ -86,11 +83,11 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         /// throw.
         /// </summary>
         internal void PrepareRun() {
-            sbAlternative = new List<string>();
+            matchedLines = new List<string>();
         }
 
         internal List<string> getResult() {
-            return sbAlternative;
+            return matchedLines;
         }
 
         /// <summary>
@@ -102,7 +99,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             if (!string.IsNullOrWhiteSpace(txtFilter.Text) && line.Contains(txtFilter.Text))
                 return false;
 
-            sbAlternative.Add(line);
+            matchedLines.Add(line);
             return true;
         }
 

@@ -103,18 +103,14 @@ namespace GenesisToolBox
 
             // Every entry adds one slot number to the list box; a duplicate slot number appears
             // twice.
-            var genVers = JsonConvert.DeserializeObject<SlotConfig[]>(File.ReadAllText(path));
+            var slotConfigs = JsonConvert.DeserializeObject<SlotConfig[]>(File.ReadAllText(path));
 
             cblSlots.Items.Clear();
 
 
-            List<int> list = new List<int>();
-
-
-            foreach (var item in genVers)
+            foreach (var item in slotConfigs)
             {
                 cblSlots.Items.Add(item.Slot);
-                list.Add(item.Slot);
             }
 
 
@@ -328,9 +324,9 @@ namespace GenesisToolBox
                            if (int.TryParse(item.ToString(), out slot))
                            {
 
-                               var result = this.ctlBatch.GetResults(slot, 0, currflow, (double)time.TotalSeconds);
+                               var result = this.ctlBatch.GetResults(slot, 0, currflow, time.TotalSeconds);
 
-                               System.Windows.Forms.MessageBox.Show($"result.DutTimeS = {result.DutTimeS} & result.DutVolumeCm = {result.DutVolumeCm}");
+                               MessageBox.Show($"result.DutTimeS = {result.DutTimeS} & result.DutVolumeCm = {result.DutVolumeCm}");
                            }
                        }
 
@@ -672,14 +668,14 @@ namespace GenesisToolBox
         /// <summary>
         /// Logs only records that are calibration records; all other record types are ignored.
         /// </summary>
-        private void StreamingProtocolOnRecordIsDecoded(object sender, BaseDataEventArgs e,string mETER)
+        private void StreamingProtocolOnRecordIsDecoded(object sender, BaseDataEventArgs e,string meter)
         {
             var data = e.GetEventData();
             if (data is IMeasurementRecord && data is CalibrationRecord)
             {
                 CalibrationRecord mr = (CalibrationRecord)data;
 
-                Logger.Value.Info($"Meter{mETER}; Channel: {mr.Channel} ;  TemperatureDegC = {mr.TemperatureDegC}");
+                Logger.Value.Info($"Meter{meter}; Channel: {mr.Channel} ;  TemperatureDegC = {mr.TemperatureDegC}");
             }
         }
 
