@@ -42,11 +42,9 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             // this line if the file does not exist.
             var slotConfigList = JsonConvert.DeserializeObject<SlotConfig[]>(File.ReadAllText(configPath));
             cbComSlot.Items.Clear();
-            List<int> slots = new List<int>{};
             foreach (var config in slotConfigList)
             {
                 cbComSlot.Items.Add(config.Slot);
-                slots.Add(config.Slot);
             }
 
             // select first slot when available

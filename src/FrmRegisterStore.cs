@@ -271,11 +271,9 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 
 
             cbComSlot.Items.Clear();
-            var listSlots = new List<int>();
             foreach (var config in arConfig)
             {
                 cbComSlot.Items.Add(config.Slot);
-                listSlots.Add(config.Slot);
             }
 
             if (cbComSlot.Items.Count >= 1)
