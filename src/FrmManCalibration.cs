@@ -200,7 +200,6 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                                if(! double.IsNaN(tof_time))
                                 {
                                     listTempTime.Enqueue(new TempTofCalc() { RefDate = DateTime.Now, RefTemp = temp_value, Tof = tof_time });
-                                    var temp1= tof_time.ToString().Contains("a");
                                 }
                              
                             }
@@ -556,12 +555,12 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 lblTof3.Text = BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.ToFTempOffset3), 0).ToString();
                 // Assigning Value throws if the register value is outside the control's range,
                 // which is why the constructor widens it.
-                nudZeroOffset1.Value = (decimal) BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.ZeroOffset1), 0);
-                nudZeroOffset2.Value = (decimal) BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.ZeroOffset2), 0);
-                nudZeroOffset3.Value = (decimal) BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.ZeroOffset3), 0);
-                nudCal1.Value = (decimal) BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.CalFactor1), 0);
-                nudCal2.Value = (decimal) BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.CalFactor2), 0);
-                nudCal3.Value = (decimal) BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.CalFactor3), 0);
+                nudZeroOffset1.Value = BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.ZeroOffset1), 0);
+                nudZeroOffset2.Value = BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.ZeroOffset2), 0);
+                nudZeroOffset3.Value = BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.ZeroOffset3), 0);
+                nudCal1.Value = BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.CalFactor1), 0);
+                nudCal2.Value = BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.CalFactor2), 0);
+                nudCal3.Value = BitConverter.ToInt32(genMeter.ReadRegister(Register.Genesisflow.CalFactor3), 0);
 
             }
         }
@@ -690,8 +689,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             dgvInit.Rows.Add(Register.Genesisflow.ZeroOffset2, "0", "0");
             dgvInit.Rows.Add(Register.Genesisflow.ZeroOffset3, "0", "0");
             // For an int-backed enum, GetHashCode returns the underlying value, so this is the
-            // MeterSize register value. Calling GetHashCode again on that int returns the same
-            // number.
+            // MeterSize register value.
             dgvInit.Rows.Add(Register.Genesisflow.MeterSize, cb_Metersize.SelectedItem.GetHashCode().ToString(), cb_Metersize.SelectedItem.GetHashCode().ToString());
             dgvInit.Rows.Add(Register.Genesisflow.LedMode, "6", "6");
             dgvInit.Rows.Add(Register.Genesisflow.TriggerActive, "1", "1");
@@ -699,7 +697,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             // The service answers with register names and unsigned values. These rows are appended
             // after the defaults, so a name that repeats a default gets a second row that
             // btnSet_Click writes later, and that later value wins.
-            deserialized = JsonConvert.DeserializeObject<Dictionary<string, uint>>(LocalWebRequest.GetRequest($"{ServiceUrls.GenesisFinalCheckServiceUrl()}GetMetersizeProgrammingData?MeterSize={cb_Metersize.SelectedItem.GetHashCode().GetHashCode()}", 2000));
+            deserialized = JsonConvert.DeserializeObject<Dictionary<string, uint>>(LocalWebRequest.GetRequest($"{ServiceUrls.GenesisFinalCheckServiceUrl()}GetMetersizeProgrammingData?MeterSize={cb_Metersize.SelectedItem.GetHashCode()}", 2000));
 
 
 
@@ -716,7 +714,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             // The item list is rebuilt on every tab change, which drops the previous selection.
             foreach (MeterSize size in (MeterSize[])Enum.GetValues(typeof(MeterSize)))
             {
-                this.cb_Metersize.Items.Add((object)size);
+                this.cb_Metersize.Items.Add(size);
             }
             foreach (var meterProgramm in meterBatch.ListOfMeters)
             {

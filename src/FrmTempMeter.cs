@@ -68,7 +68,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             {
                 
                 // If parsing fails, date and Temp keep their defaults.
-                double tempD = double.MinValue; ;
+                double tempD = double.MinValue;
                 if (double.TryParse(temp,out tempD))
                 {
                     this.date = DateTime.UtcNow;
@@ -138,8 +138,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
         private void InitializeContent()
         {
             this.mainMenuStrip.Padding = new Padding(5);
-            var menuFontSize = this.mainMenuStrip.Font;
-            var bold = new Font(menuFontSize.FontFamily, menuFontSize.Size, FontStyle.Bold);
+            var menuFont = this.mainMenuStrip.Font;
+            var bold = new Font(menuFont.FontFamily, menuFont.Size, FontStyle.Bold);
 
             this.slotsLabel = new ToolStripLabel
             {
@@ -351,8 +351,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                         meter.WriteRegister(Register.Genesisflow.SampleRate, (byte)10);
                         // The ToF validity limits are opened to their full span so no raw reading
                         // is filtered out during calibration.
-                        meter.WriteRegister("GENESISFLOW_MaxValidDeltaToF", (uint)(uint.MaxValue));
-                        meter.WriteRegister("GENESISFLOW_MaxValidToF", (uint)(uint.MaxValue));
+                        meter.WriteRegister("GENESISFLOW_MaxValidDeltaToF", uint.MaxValue);
+                        meter.WriteRegister("GENESISFLOW_MaxValidToF", uint.MaxValue);
                         meter.WriteRegister("GENESISFLOW_MinValidToF", (uint)(0));
                         meter.StartMeasurement();
 
@@ -1212,12 +1212,6 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             var f = LocalWebRequest.GetRequest(
                 $"{Appsettings.ProcessStateServer}/MeterProcessState/api/TempFlange/GetLut?PcbId={id}", 50000);
             var t = JsonConvert.DeserializeObject<List<CordonelTempLut>>(f);
-            List<Tuple<double, double>> calibTable = new List<Tuple<double, double>>();
-            foreach (var item in t.OrderBy(a => a.RefTempC))
-            {
-                calibTable.Add(new Tuple<double, double>(item.AvgTof, item.RefTempC));
-            }
-
             StringBuilder sb = new StringBuilder();
 
             foreach (var item in new List<string>(txtInterpolTofs.Text.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries)))
