@@ -153,7 +153,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             List<bool> LoopCount = new List<bool>();
             bool meterIsGoneMarker = false;
             var dispTime = 1;
-            int errorOnLastXRos = 0;
+            int errorOnLastXRows = 0;
             for (int c = loopCount; c > 0; c--)
             {
                 var WriteList = new List<bool>();
@@ -206,8 +206,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                 {
                     // The warning is raised only when every result in the window failed. One
                     // success clears it, and a message is logged on each change of state.
-                    errorOnLastXRos = LoopCount.GetRange(LoopCount.Count - errorCount, errorCount).Count(a => a == false);
-                    if (errorOnLastXRos >= errorCount)
+                    errorOnLastXRows = LoopCount.GetRange(LoopCount.Count - errorCount, errorCount).Count(a => a == false);
+                    if (errorOnLastXRows >= errorCount)
                     {//last x rows took an error
                         if (!meterIsGoneMarker)
                         {
@@ -242,7 +242,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     {
                         Invoke(new Action(() =>
                         {
-                            ctls.CustomText = $"Loop {loopCount - c + 1}/{loopCount}- Total Errors {LoopCount.Count(a => a == false)}- Errors on the last {errorCount} rows:{errorOnLastXRos}";
+                            ctls.CustomText = $"Loop {loopCount - c + 1}/{loopCount}- Total Errors {LoopCount.Count(a => a == false)}- Errors on the last {errorCount} rows:{errorOnLastXRows}";
                             if (loopCount - c + 1 == ctls.Maximum)
                             {
                                 ctls.BackColor = Color.Gray;
@@ -270,7 +270,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             {
                 Invoke(new Action(() =>
                 {
-                    ctls.CustomText = $"Loop {loopCount}/{loopCount}- Total Errors {LoopCount.Count(a => a == false)}- Errors on the last {errorCount} rows:{errorOnLastXRos}";
+                    ctls.CustomText = $"Loop {loopCount}/{loopCount}- Total Errors {LoopCount.Count(a => a == false)}- Errors on the last {errorCount} rows:{errorOnLastXRows}";
                     if (loopCount + 1 >= ctls.Maximum)
                     {
                         ctls.BackColor = Color.Gray;
@@ -331,15 +331,15 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
             // The estimate assumes 2000 ms of communication overhead on top of the test time per
             // repetition. For example, 10 reps × (100 + 2000) = 21000 ms ends 21 s from now.
             // Values at or above int.MaxValue are rejected before the cast to int.
-            var timeSpam = nudRep.Value * (nudTesttime.Value + 2000);
-            if (int.MaxValue <= timeSpam)
+            var durationMs = nudRep.Value * (nudTesttime.Value + 2000);
+            if (int.MaxValue <= durationMs)
             {
                 lblEstDate.Text = $"-";
                 MessageBox.Show("you really think a software from morgan can run that long without a fatal crash? No way!");
             }
             else
             {
-                lblEstDate.Text = DateTime.Now.AddMilliseconds((int)timeSpam).ToString("dd.MM.yyyy HH:mm:ss");
+                lblEstDate.Text = DateTime.Now.AddMilliseconds((int)durationMs).ToString("dd.MM.yyyy HH:mm:ss");
             }
 
         }
@@ -359,7 +359,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 
             // Each call adds a label and a bar, so half the control count is the row index. Rows
             // are 35 px apart: the third slot finds 4 controls, giving 2*35+20 = 90.
-            var BorderMarginTop = (int)((groupBox2.Controls.Count / 2) * 35) + 20;
+            var BorderMarginTop = (groupBox2.Controls.Count / 2) * 35 + 20;
             TextProgressBar loop = new TextProgressBar();
 
             Label lblTotal = new Label();
