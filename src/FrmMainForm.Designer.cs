@@ -27,8 +27,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
         private void InitializeComponent()
         {
             this.gpGerneral = new System.Windows.Forms.GroupBox();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
+            this.btnPulseConfig = new System.Windows.Forms.Button();
+            this.btnLutManagement = new System.Windows.Forms.Button();
             this.btnLutUpdate = new System.Windows.Forms.Button();
             this.btnPressure = new System.Windows.Forms.Button();
             this.btnFwUpdate = new System.Windows.Forms.Button();
@@ -38,8 +38,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             this.btnAlarm = new System.Windows.Forms.Button();
             this.btnSetup = new System.Windows.Forms.Button();
             this.gpLAA = new System.Windows.Forms.GroupBox();
-            this.button5 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnMappingNa = new System.Windows.Forms.Button();
+            this.btnProcessParameter = new System.Windows.Forms.Button();
             this.btnQsTool = new System.Windows.Forms.Button();
             this.btnRegHistory = new System.Windows.Forms.Button();
             this.btnPassword = new System.Windows.Forms.Button();
@@ -61,8 +61,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             // 
             // gpGerneral
             // 
-            this.gpGerneral.Controls.Add(this.button1);
-            this.gpGerneral.Controls.Add(this.button4);
+            this.gpGerneral.Controls.Add(this.btnPulseConfig);
+            this.gpGerneral.Controls.Add(this.btnLutManagement);
             this.gpGerneral.Controls.Add(this.btnLutUpdate);
             this.gpGerneral.Controls.Add(this.btnPressure);
             this.gpGerneral.Controls.Add(this.btnFwUpdate);
@@ -79,27 +79,27 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             this.gpGerneral.TabStop = false;
             this.gpGerneral.Text = "General";
             // 
-            // button1
+            // btnPulseConfig
             // 
-            this.button1.Enabled = false;
-            this.button1.Location = new System.Drawing.Point(5, 413);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(164, 40);
-            this.button1.TabIndex = 19;
-            this.button1.Text = "Pulse Config";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.btnPulseConfig.Enabled = false;
+            this.btnPulseConfig.Location = new System.Drawing.Point(5, 413);
+            this.btnPulseConfig.Name = "btnPulseConfig";
+            this.btnPulseConfig.Size = new System.Drawing.Size(164, 40);
+            this.btnPulseConfig.TabIndex = 19;
+            this.btnPulseConfig.Text = "Pulse Config";
+            this.btnPulseConfig.UseVisualStyleBackColor = true;
+            this.btnPulseConfig.Click += new System.EventHandler(this.btnPulseConfig_Click);
             // 
-            // button4
+            // btnLutManagement
             // 
-            this.button4.Enabled = false;
-            this.button4.Location = new System.Drawing.Point(6, 324);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(163, 39);
-            this.button4.TabIndex = 18;
-            this.button4.Text = "LUT Managment";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.btnLutManagement.Enabled = false;
+            this.btnLutManagement.Location = new System.Drawing.Point(6, 324);
+            this.btnLutManagement.Name = "btnLutManagement";
+            this.btnLutManagement.Size = new System.Drawing.Size(163, 39);
+            this.btnLutManagement.TabIndex = 18;
+            this.btnLutManagement.Text = "LUT Managment";
+            this.btnLutManagement.UseVisualStyleBackColor = true;
+            this.btnLutManagement.Click += new System.EventHandler(this.btnLutManagement_Click);
             // 
             // btnLutUpdate
             // 
@@ -187,8 +187,8 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             // 
             // gpLAA
             // 
-            this.gpLAA.Controls.Add(this.button5);
-            this.gpLAA.Controls.Add(this.button2);
+            this.gpLAA.Controls.Add(this.btnMappingNa);
+            this.gpLAA.Controls.Add(this.btnProcessParameter);
             this.gpLAA.Controls.Add(this.btnQsTool);
             this.gpLAA.Controls.Add(this.btnRegHistory);
             this.gpLAA.Controls.Add(this.btnPassword);
@@ -200,29 +200,29 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             this.gpLAA.TabStop = false;
             this.gpLAA.Text = "Production LAA";
             // 
-            // button5
+            // btnMappingNa
             // 
-            this.button5.Enabled = false;
-            this.button5.Location = new System.Drawing.Point(4, 191);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(157, 40);
-            this.button5.TabIndex = 21;
-            this.button5.Text = "Mapping NA";
-            this.button5.UseMnemonic = false;
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Click += new System.EventHandler(this.button5_Click);
+            this.btnMappingNa.Enabled = false;
+            this.btnMappingNa.Location = new System.Drawing.Point(4, 191);
+            this.btnMappingNa.Name = "btnMappingNa";
+            this.btnMappingNa.Size = new System.Drawing.Size(157, 40);
+            this.btnMappingNa.TabIndex = 21;
+            this.btnMappingNa.Text = "Mapping NA";
+            this.btnMappingNa.UseMnemonic = false;
+            this.btnMappingNa.UseVisualStyleBackColor = true;
+            this.btnMappingNa.Click += new System.EventHandler(this.btnMappingNa_Click);
             // 
-            // button2
+            // btnProcessParameter
             // 
-            this.button2.Enabled = false;
-            this.button2.Location = new System.Drawing.Point(4, 147);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(157, 40);
-            this.button2.TabIndex = 20;
-            this.button2.Text = "Process Parameter";
-            this.button2.UseMnemonic = false;
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click_1);
+            this.btnProcessParameter.Enabled = false;
+            this.btnProcessParameter.Location = new System.Drawing.Point(4, 147);
+            this.btnProcessParameter.Name = "btnProcessParameter";
+            this.btnProcessParameter.Size = new System.Drawing.Size(157, 40);
+            this.btnProcessParameter.TabIndex = 20;
+            this.btnProcessParameter.Text = "Process Parameter";
+            this.btnProcessParameter.UseMnemonic = false;
+            this.btnProcessParameter.UseVisualStyleBackColor = true;
+            this.btnProcessParameter.Click += new System.EventHandler(this.btnProcessParameter_Click);
             // 
             // btnQsTool
             // 
@@ -267,7 +267,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             this.btnLowLevelTools.Text = "Low Level Tools";
             this.btnLowLevelTools.UseMnemonic = false;
             this.btnLowLevelTools.UseVisualStyleBackColor = true;
-            this.btnLowLevelTools.Click += new System.EventHandler(this.btnLog_Click);
+            this.btnLowLevelTools.Click += new System.EventHandler(this.btnLowLevelTools_Click);
             // 
             // gbDeveloper
             // 
@@ -408,10 +408,10 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
         private System.Windows.Forms.Button btnLegacyTestApp;
         private System.Windows.Forms.Button btnPressure;
         private System.Windows.Forms.Button btnLutUpdate;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button4;
-        private System.Windows.Forms.Button button5;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnProcessParameter;
+        private System.Windows.Forms.Button btnLutManagement;
+        private System.Windows.Forms.Button btnMappingNa;
+        private System.Windows.Forms.Button btnPulseConfig;
         private System.Windows.Forms.Button btnLowLevelTools;
         private System.Windows.Forms.MenuStrip mainMenu;
         private System.Windows.Forms.ToolStripMenuItem menuItemOptions;

@@ -251,7 +251,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
 
         }
 
-        private void button2_Click_1(object sender, EventArgs e)
+        private void btnProcessParameter_Click(object sender, EventArgs e)
         {
             FrmProductionData objNewForm = new FrmProductionData();
             objNewForm.Show();
@@ -267,7 +267,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             this.Hide();
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void btnLutManagement_Click(object sender, EventArgs e)
         {
             FrmLutManagement objNewForm = new FrmLutManagement();
             objNewForm.Show();
@@ -275,7 +275,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             this.Hide();
         }
 
-        private void button5_Click(object sender, EventArgs e)
+        private void btnMappingNa_Click(object sender, EventArgs e)
         {
             FrmMasterMapping objNewForm = new FrmMasterMapping();
             objNewForm.Show();
@@ -283,7 +283,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             this.Hide();
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void btnPulseConfig_Click(object sender, EventArgs e)
         {
             FrmConfigurations objNewForm = new FrmConfigurations();
             objNewForm.Show();
@@ -291,7 +291,7 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             this.Hide();
         }
 
-        private void btnLog_Click(object sender, EventArgs e)
+        private void btnLowLevelTools_Click(object sender, EventArgs e)
         {
             FrmLowLevelTools objNewForm = new FrmLowLevelTools();
             objNewForm.Show();
@@ -342,14 +342,14 @@ namespace Jaltelio.Common.Ui.GenesisToolBox {
             btnStreamingQuality.Tag = SoftwareFunctions.GENERAL_STREAM_QUALITY;
             btnFwUpdate.Tag = SoftwareFunctions.GENERAL_FIRMWARE_UPDATE;
             btnLutUpdate.Tag = SoftwareFunctions.GENERAL_LUT_UPDATE;
-            button4.Tag = SoftwareFunctions.GENERAL_LUT_MANAGEMENT;
+            btnLutManagement.Tag = SoftwareFunctions.GENERAL_LUT_MANAGEMENT;
             btnPressure.Tag = SoftwareFunctions.GENERAL_PRESSURE_LOG;
-            button1.Tag = SoftwareFunctions.GENERAL_PULS_CONFIG;
+            btnPulseConfig.Tag = SoftwareFunctions.GENERAL_PULS_CONFIG;
             btnPassword.Tag = SoftwareFunctions.LAA_PASSWORD;
             btnRegHistory.Tag = SoftwareFunctions.LAA_REGISTER_HISTORY;
             btnQsTool.Tag = SoftwareFunctions.LAA_PARAMETERIZATION;
-            button2.Tag = SoftwareFunctions.LAA_PROCESS_PARAMETER;
-            button5.Tag = SoftwareFunctions.LAA_MAPPING_NA;
+            btnProcessParameter.Tag = SoftwareFunctions.LAA_PROCESS_PARAMETER;
+            btnMappingNa.Tag = SoftwareFunctions.LAA_MAPPING_NA;
             btnLegacyTestApp.Tag = SoftwareFunctions.DEV_LEGACY_TEST_APP;
             btnFiles.Tag = SoftwareFunctions.DEV_FILE_CONTROL;
             BtnFileSplit.Tag = SoftwareFunctions.DEV_FILE_SPLIT;

@@ -49,7 +49,7 @@ namespace GenesisToolBox.Tests
             {
                 Assert.Empty(form.Controls.OfType<RegisterLDAPUser>());
                 Assert.Equal("Otto Operator", Options(form));
-                Assert.True(Enabled(form, "btnSetup") && Enabled(form, "btnRegisterStore") && Enabled(form, "button1"));
+                Assert.True(Enabled(form, "btnSetup") && Enabled(form, "btnRegisterStore") && Enabled(form, "btnPulseConfig"));
                 Assert.False(Enabled(form, "btnLowLevelTools") || Enabled(form, "btnQsTool"));
                 Assert.True(FormDriver.Get<ToolStripMenuItem>(form, "menuItemLogout").Enabled);
                 Assert.False(FormDriver.Get<ToolStripMenuItem>(form, "menuItemLogin").Enabled);
@@ -139,13 +139,13 @@ namespace GenesisToolBox.Tests
         [InlineData("BtnFileSplit_Click", typeof(FrmLogSplit))]
         [InlineData("btnLegacyTestApp_Click", typeof(global::GenesisToolBox.FrmLegacyTestApp))]
         [InlineData("btnPressure_Click", typeof(FrmPressure))]
-        [InlineData("button2_Click_1", typeof(FrmProductionData))]
+        [InlineData("btnProcessParameter_Click", typeof(FrmProductionData))]
         [InlineData("btnLutUpdate_Click", typeof(FrmLutUpdate))]
-        [InlineData("button4_Click", typeof(FrmLutManagement))]
-        [InlineData("button5_Click", typeof(FrmMasterMapping))]
-        [InlineData("button1_Click_1", typeof(FrmConfigurations))]
+        [InlineData("btnLutManagement_Click", typeof(FrmLutManagement))]
+        [InlineData("btnMappingNa_Click", typeof(FrmMasterMapping))]
+        [InlineData("btnPulseConfig_Click", typeof(FrmConfigurations))]
         [InlineData("btnQsTool_Click", typeof(FrmQsTool))]
-        [InlineData("btnLog_Click", typeof(FrmLowLevelTools))]
+        [InlineData("btnLowLevelTools_Click", typeof(FrmLowLevelTools))]
         public void ToolButton_OpensItsForm_AndTheMainFormComesBackWhenItCloses(string handler, Type tool)
         {
             using (var form = new FrmMainForm())
