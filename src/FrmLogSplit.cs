@@ -69,8 +69,6 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 		{
 			try
 			{
-
-				var RegExMatch = tbxRegExMatch.Text;
 				Dictionary<string, TextFileMatchControl> matches = new Dictionary<string, TextFileMatchControl>();
 
 				bool shouldRemoveLastTab = cbxRemoveLastTab.Checked;
@@ -172,9 +170,9 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
 				}
 				MessageBox.Show("done");
 			}
-			catch (Exception EE)
+			catch (Exception ex)
 			{
-				MessageBox.Show(EE.ToString());
+				MessageBox.Show(ex.ToString());
 			}
 		}
 
