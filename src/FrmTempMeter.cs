@@ -621,17 +621,16 @@ namespace Jaltelio.Common.Ui.GenesisToolBox
                     var avgToF = toF / iCount / 1000;
                     t = interPol(cordonelTempLut.OrderBy(a => a.RefTempC).ToList(),avgToF);
 
-                    CalibrationRecord po = new CalibrationRecord();
-                    while (currentGenesis.CurrentRecords.TryDequeue(out po)) ;
+                    while (currentGenesis.CurrentRecords.TryDequeue(out _)) ;
 
                     var TempRef = helper.GetTemperature();
 
                     string path = "Check.txt";
-                    List<string> ab = new List<string>();
+                    List<string> lines = new List<string>();
                     // Each tick appends one line to Check.txt in the working directory: PcbId, DUT
                     // temperature and reference temperature.
-                    ab.Add((currentGenesis.PcbId + "," + t + "," + TempRef +" "));
-                    File.AppendAllLines(path, ab);
+                    lines.Add((currentGenesis.PcbId + "," + t + "," + TempRef +" "));
+                    File.AppendAllLines(path, lines);
                     this.lblCheck.Text = "DUT:" + t + "vs Ref:" + TempRef;
                 }
                 else
