@@ -50,7 +50,7 @@ namespace StandInServer
                 items.Add(item);
                 Server.Save(data, file, items);
             }
-            return Reply.Ok(true);
+            return Reply.Ok(item);
         }
 
         private List<JObject> Luts()

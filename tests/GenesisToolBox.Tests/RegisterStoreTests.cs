@@ -126,7 +126,7 @@ namespace GenesisToolBox.Tests
                 Assert.Equal(System.Drawing.Color.Green, FormDriver.Get<Button>(form, "btnStoreAll").BackColor);
                 Assert.Equal(new[] { "0;100003;0;" }, FormDriver.Click(form, "btnRadioPressure_Click").Select(m => m.Substring(0, 11)));
 
-                FormDriver.Click(form, "btnBatLife_Click");
+                Assert.Empty(FormDriver.Click(form, "btnBatLife_Click"));
             }
             var meter = Meter(3);
             Assert.Equal(32000u, RegisterConverter.ByteArrayToValue<uint>(meter.ReadRegister(Register.Genesisflow.PulseWeight)));
